@@ -1,0 +1,222 @@
+namespace SysaLix.EasyVisionSystem
+{
+    partial class FrmProject
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private DevExpress.XtraEditors.PanelControl pnlBottomButtons;
+        private DevExpress.XtraEditors.SimpleButton btnOK;
+        private DevExpress.XtraEditors.SimpleButton btnCancel;
+        private DevExpress.XtraEditors.GroupControl groupMainContainer;
+        private DevExpress.XtraTab.XtraTabControl mainXtraTabControl;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageBase;
+        private DevExpress.XtraLayout.LayoutControl layoutControlBase;
+        private DevExpress.XtraEditors.LookUpEdit lookupPort;
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.MemoEdit mmeDesc;
+        private DevExpress.XtraEditors.TextEdit txtName;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup2;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem2;
+        private DevExpress.XtraLayout.LayoutControlItem layoutTitleItem;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem34;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageSetting1;
+        private DevExpress.XtraLayout.LayoutControl layoutControlDefault;
+        private DevExpress.XtraEditors.SpinEdit seMaxQueueSize4DetectionInProcess;
+        private DevExpress.XtraEditors.CheckEdit chkAutoResetSequence;
+        private DevExpress.XtraEditors.SpinEdit txtDetectionObjectPoolSize;
+        private DevExpress.XtraEditors.TextEdit txtY4NgAlgorithmToolId;
+        private DevExpress.XtraEditors.TextEdit txtX4NgAlgorithmToolId;
+        private DevExpress.XtraEditors.SpinEdit spnEdtFontSize;
+        private DevExpress.XtraEditors.SpinEdit spnEdtPenWidth;
+        private DevExpress.XtraEditors.RadioGroup rdgrpDisplayNgAlogrithmToolIds;
+        private DevExpress.XtraEditors.RadioGroup rdoDetectFeedMode;
+        private DevExpress.XtraEditors.RadioGroup rdoSaveNgRoi;
+        private DevExpress.XtraEditors.LabelControl lblSaveNgResolution;
+        private DevExpress.XtraEditors.SpinEdit spinSaveNgResolution;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbSaveNgFormat;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbSaveRawFormat;
+        private DevExpress.XtraEditors.RadioGroup rdoSaveNgImage;
+        private DevExpress.XtraEditors.CheckEdit chkIsOnlyNGRoi;
+        private DevExpress.XtraEditors.CheckEdit chkIsEnableRenderCamera;
+        private DevExpress.XtraEditors.SpinEdit spinRenderCameraInterval;
+        private DevExpress.XtraEditors.RadioGroup radioDetectRefreshMode;
+        private DevExpress.XtraEditors.SpinEdit spinUiRefreshInterval;
+        private DevExpress.XtraEditors.RadioGroup radioDetectMode;
+        private DevExpress.XtraEditors.RadioGroup rdoSaveRawImage;
+        private DevExpress.XtraEditors.SpinEdit spinSaveRawResolution;
+        private DevExpress.XtraEditors.LabelControl lblSaveRawResolution;
+        private DevExpress.XtraEditors.RadioGroup UnitType;
+        private System.Windows.Forms.TextBox textBox1;
+        private DevExpress.XtraEditors.RadioGroup rdoUsingBarCodeAsImageFileName;
+        private DevExpress.XtraEditors.RadioGroup rdoSaveOkImage;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem7;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem8;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem9;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem11;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem12;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem13;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem15;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem31;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem32;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem33;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem35;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem36;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem37;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem10;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem46;
+        private DevExpress.XtraLayout.LayoutControlItem 图像线宽;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem47;
+        private DevExpress.XtraLayout.SimpleLabelItem simpleLabelItem4;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem49;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem50;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem61;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem62;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem20;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem65;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem66;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageSetting2;
+        private DevExpress.XtraLayout.LayoutControl layoutControlLighting;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbIOBrand;
+        private DevExpress.XtraEditors.SimpleButton bntLightClose;
+        private DevExpress.XtraEditors.SimpleButton btnLightOpen;
+        private DevExpress.XtraEditors.SpinEdit spnLightValue;
+        private DevExpress.XtraEditors.SpinEdit spnLightChannel;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbLightControllerPort;
+        private DevExpress.XtraEditors.SpinEdit spnLightControllerChannels;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbLightControllerBrand;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup4;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem4;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem21;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem22;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemLightControllerPort;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup5;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem23;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem26;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem24;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem27;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemIoBrand;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageSetting3;
+        private DevExpress.XtraLayout.LayoutControl layoutControlFTP;
+        private DevExpress.XtraEditors.SimpleButton btnFTPTest;
+        private DevExpress.XtraEditors.TextEdit txtDir;
+        private DevExpress.XtraEditors.TextEdit txtPwd;
+        private DevExpress.XtraEditors.TextEdit txtUserName;
+        private DevExpress.XtraEditors.TextEdit txtPort;
+        private DevExpress.XtraEditors.TextEdit txtHost;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup3;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem14;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem16;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem3;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem17;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem18;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem19;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem25;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageSetting4;
+        private DevExpress.XtraLayout.LayoutControl layoutControl1;
+        private DevExpress.XtraEditors.SimpleButton btnConfigPLCOutput;
+        private DevExpress.XtraEditors.TextEdit txtPLCTimeOut;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbPLCBrand;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup6;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem29;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem28;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem30;
+        private DevExpress.XtraTab.XtraTabPage tbpComSetting;
+        private DevExpress.XtraLayout.LayoutControl layoutControl2;
+        private DevExpress.XtraEditors.TextEdit txtCOMEndChars;
+        private DevExpress.XtraEditors.TextEdit txtComData;
+        private DevExpress.XtraEditors.SimpleButton btnComTest;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbComControllerStopBits;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbComControllerDataBits;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbComControllerParity;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbComControllerBaudRate;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbComControllerPort;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup7;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem39;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem38;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem41;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem42;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem43;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem44;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem7;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem40;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem45;
+        private DevExpress.XtraTab.XtraTabPage tbpBarCodeScanner;
+        private DevExpress.XtraLayout.LayoutControl layoutControl3;
+        private DevExpress.XtraEditors.TextEdit txtBarCodeTimeout;
+        private DevExpress.XtraEditors.RadioGroup rgpBarCodeValidOrNot;
+        private DevExpress.XtraEditors.TextEdit txtBarCodeMaxLength;
+        private DevExpress.XtraEditors.LabelControl labelControl3;
+        private DevExpress.XtraEditors.TextEdit txtBarCodeMinLength;
+        private DevExpress.XtraEditors.RadioGroup rgpContinueDetectionForInvalidBarCode;
+        private DevExpress.XtraEditors.SimpleButton btnRefreshBarCodeScanners;
+        private DevExpress.XtraEditors.SimpleButton btnScanBarCode;
+        private DevExpress.XtraEditors.TextEdit txtBarCode;
+        private DevExpress.XtraEditors.RadioGroup rgpNeed2VerifyWorkpieceBarCode;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbBarCodeScanners;
+        private DevExpress.XtraEditors.RadioGroup rgpEnable2KeyInBarCode;
+        private DevExpress.XtraEditors.RadioGroup rgpNeed2VerifyLotBarCode;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup8;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem51;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem52;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem5;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup9;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem48;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem53;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem58;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem55;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem56;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup10;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem60;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem59;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem57;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem54;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem63;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem64;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageVariables;
+        private DevExpress.XtraLayout.LayoutControl layoutControlVariables;
+        private DevExpress.XtraEditors.XtraScrollableControl xtraScrollableControlVariables;
+        private DevExpress.XtraGrid.GridControl gridGlobalVariable;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridGlobalVariableView;
+        private DevExpress.XtraGrid.Columns.GridColumn ocrName;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTxtEditor;
+        private DevExpress.XtraGrid.Columns.GridColumn ocrCode;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemCodeEditor;
+        private DevExpress.XtraGrid.Columns.GridColumn ocrValue;
+        private DevExpress.XtraEditors.PanelControl pnlTopVariableBar;
+        private DevExpress.XtraEditors.SimpleButton btnAddVariable;
+        private DevExpress.Utils.ImageCollection smallIcoList;
+        private System.Windows.Forms.Label tipMessage;
+        private DevExpress.XtraEditors.SimpleButton btnDeleteVariable;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroupVariable;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroupVariableT;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemValues;
+        private DevExpress.XtraLayout.SimpleLabelItem simpleLabelItem1;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem6;
+        private DevExpress.XtraLayout.SimpleLabelItem simpleLabelItem2;
+        private DevExpress.XtraLayout.SimpleSeparator simpleSeparator1;
+    }
+}
