@@ -25,7 +25,6 @@ namespace SysaLix.EasyVisionSystem {
             // 
             // bntLightClose
             // 
-            this.bntLightClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.bntLightClose.Location = new System.Drawing.Point(311, 249);
             this.bntLightClose.Name = "bntLightClose";
             this.bntLightClose.Size = new System.Drawing.Size(172, 22);
@@ -329,7 +328,6 @@ namespace SysaLix.EasyVisionSystem {
             // 
             // btnFTPTest
             // 
-            this.btnFTPTest.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnFTPTest.Location = new System.Drawing.Point(159, 181);
             this.btnFTPTest.Name = "btnFTPTest";
             this.btnFTPTest.Size = new System.Drawing.Size(225, 22);
@@ -514,7 +512,6 @@ namespace SysaLix.EasyVisionSystem {
             // 
             // btnConfigPLCOutput
             // 
-            this.btnConfigPLCOutput.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnConfigPLCOutput.Location = new System.Drawing.Point(159, 83);
             this.btnConfigPLCOutput.Name = "btnConfigPLCOutput";
             this.btnConfigPLCOutput.Size = new System.Drawing.Size(225, 22);
