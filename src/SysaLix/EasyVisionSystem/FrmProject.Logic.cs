@@ -6,13 +6,14 @@ using SysaLix.EasyVisionSystem.Dtos;
 using SysaLix.EVSCore.Common;
 using SysaLix.EVSCore.IOController;
 using SysaLix.EVSCore.Light;
-using SysaLix.EVSCore.Project;
+using SysaLix.EVSLib.Project;
 using SysaLix.EVSLib.Settings;
 using SysaLix.Log;
 using SysaLix.PluginCore.Plugin;
 using System;
 using System.ComponentModel;
 using System.Globalization;
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Net;
@@ -38,20 +39,20 @@ namespace SysaLix.EasyVisionSystem
             InitializeComponent();
 
             var project = ProjectManager.CurrentProject;
+            var isSaved = Directory.Exists(project.Dir);
             txtName.Text = project.Name;
             // 名称设置保存后无法修改
-            txtName.Properties.ReadOnly = project.IsSaved;
-            layoutTitleItem.Visibility = project.IsSaved ? LayoutVisibility.Always : LayoutVisibility.Never;
-            mmeDesc.Text = project.Description;
-
-            var ioSetting = project.LoadSetting<IOControlSetting>(ProjectSettingType.IoController);
-            lookupPort.Properties.DataSource = ioSetting.Ports.Where(p => p.EventType == IOPortEventType.Input)
-                .Select(p => new NameValueDto(p.Name, (int)p.Port)).ToList();
-            lookupPort.Properties.DisplayMember = nameof(NameValueDto.Name);
-            lookupPort.Properties.ValueMember = nameof(NameValueDto.Value);
-            lookupPort.EditValue = project.SwitchPort;
+            txtName.Properties.ReadOnly = isSaved;
+            layoutTitleItem.Visibility = isSaved ? LayoutVisibility.Always : LayoutVisibility.Never;
 
             _projectSetting = project.LoadSetting<ProjectSetting>(ProjectSettingType.Project);
+            mmeDesc.Text = _projectSetting.Description;
+            lookupPort.Properties.DataSource = project.LoadSetting<IOControlSetting>().Ports.Where(p => p.EventType == IOPortEventType.Input)
+                .Select(p => new NameValueDto(p.Name, p.Port)).ToList();
+            lookupPort.Properties.DisplayMember = nameof(NameValueDto.Name);
+            lookupPort.Properties.ValueMember = nameof(NameValueDto.Value);
+            if (_projectSetting.SwitchPort >= 0) lookupPort.EditValue = _projectSetting.SwitchPort;
+
             cmbSaveRawFormat.Properties.Items.AddRange(ImageFormats);
             cmbSaveNgFormat.Properties.Items.AddRange(ImageFormats);
             LoadProjectSetting(_projectSetting);
@@ -125,7 +126,7 @@ namespace SysaLix.EasyVisionSystem
         private void BtnOK_Click(object sender, EventArgs e)
         {
             var project = ProjectManager.CurrentProject;
-            if (!project.IsSaved)
+            if (!Directory.Exists(project.Dir))
             {
                 var name = txtName.Text.Trim();
                 if (name.Length == 0)
@@ -133,13 +134,20 @@ namespace SysaLix.EasyVisionSystem
                     XtraMessageBox.Show("名称不能为空", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                project.Name = name;
+                // A project's name is its folder: a new name makes a new, not yet saved project.
+                if (name != project.Name)
+                {
+                    var renamed = new EVSProject(Path.Combine(Path.GetDirectoryName(project.Dir), name));
+                    project.ImageProcessFlows.ForEach(renamed.AddProcessFlow);
+                    ProjectManager.SetCurrentProject(renamed);
+                    project = renamed;
+                }
+                project.Save();
             }
-            project.Description = mmeDesc.Text;
-            project.SwitchPort = lookupPort.EditValue.ParseInt(-1);
+            _projectSetting.Description = mmeDesc.Text;
+            _projectSetting.SwitchPort = lookupPort.EditValue.ParseInt(-1);
             SaveProjectSetting(_projectSetting);
             project.SaveSetting(_projectSetting, ProjectSettingType.Project);
-            project.Save();
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -161,7 +169,7 @@ namespace SysaLix.EasyVisionSystem
         {
             var page = mainXtraTabControl.SelectedTabPage;
             if (page == xtraTabPageSetting2 && cmbLightControllerBrand.Properties.Items.Count == 0)
-                cmbLightControllerBrand.Properties.Items.AddRange(PluginManager.Instance.GetFactory<ILightControllerFactory>().SupportedBrandModels);
+                cmbLightControllerBrand.Properties.Items.AddRange(PluginManager.Instance.GetFactory<ILightControllerFactory>().SupportedBrands);
             else if (page == tbpComSetting && cmbComControllerPort.Properties.Items.Count == 0)
                 cmbComControllerPort.Properties.Items.AddRange(SerialPort.GetPortNames());
             else if (page == tbpBarCodeScanner && cmbBarCodeScanners.Properties.Items.Count == 0)
@@ -171,49 +179,42 @@ namespace SysaLix.EasyVisionSystem
         private void FrmProject_FormClosed(object sender, FormClosedEventArgs e)
         {
             StopBarCodeListening();
-            CloseLightController();
+            _lightController = null;
         }
 
         private void CmbLightControllerBrand_EditValueChanged(object sender, EventArgs e)
         {
-            CloseLightController();
+            _lightController = null;
         }
 
+        /// <summary>
+        /// The light controller on the chosen port, from the factory of the plugins.
+        /// </summary>
         private bool OpenLightController()
         {
-            if (_lightController != null) return true;
-            var brand = cmbLightControllerBrand.EditValue?.ToString();
-            if (string.IsNullOrEmpty(brand))
+            var port = cmbLightControllerPort.Text;
+            if (_lightController != null && _lightController.Id == port) return true;
+            _lightController = PluginManager.Instance.GetFactory<ILightControllerFactory>()?.GetController(port);
+            if (_lightController == null)
             {
-                XtraMessageBox.Show("请选择光源控制器", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return false;
-            }
-            _lightController = PluginManager.Instance.GetFactory<ILightControllerFactory>().GetController(brand);
-            if (_lightController == null || !_lightController.Open(cmbLightControllerPort.Text, spnLightControllerChannels.EditValue.ParseInt(4)))
-            {
-                _lightController = null;
-                XtraMessageBox.Show("光源控制器连接失败:" + brand, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show($"光源控制器连接失败:{cmbLightControllerBrand.Text} {port}", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             return true;
         }
 
-        private void CloseLightController()
-        {
-            _lightController?.Close();
-            _lightController = null;
-        }
-
         private void btnLightOpen_Click(object sender, EventArgs e)
         {
             if (!OpenLightController()) return;
-            _lightController.SetBrightness(spnLightChannel.EditValue.ParseInt(1), spnLightValue.EditValue.ParseInt(128));
+            var channel = spnLightChannel.EditValue.ParseInt(1);
+            _lightController.SetBrightness(channel, spnLightValue.EditValue.ParseInt(128));
+            _lightController.TurnOn(channel);
         }
 
         private void bntLightClose_Click(object sender, EventArgs e)
         {
             if (!OpenLightController()) return;
-            _lightController.SetBrightness(spnLightChannel.EditValue.ParseInt(1), 0);
+            _lightController.TurnOff(spnLightChannel.EditValue.ParseInt(1));
         }
 
         private void btnFTPTest_Click(object sender, EventArgs e)
