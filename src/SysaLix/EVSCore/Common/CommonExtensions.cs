@@ -54,7 +54,9 @@ namespace SysaLix.EVSCore.Common
                     return def;
                 }
             }
-            return double.TryParse(value.ToString().Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out double d) ? d : def;
+            var text = value.ToString().Trim();
+            if (double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out double d)) return d;
+            return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? d : def;
         }
 
         public static bool ParseBool(this object value, bool def = false)

@@ -28,8 +28,8 @@ namespace SysaLix.PluginCore.Plugin
         }
 
         /// <summary>
-        /// Loads every .dll of <paramref name="dir"/> not loaded yet (copies of the program's own
-        /// assemblies are skipped).
+        /// Loads every .dll of <paramref name="dir"/> that is neither loaded yet nor one of the
+        /// program's own assemblies.
         /// </summary>
         public void LoadPlugins(string dir)
         {
@@ -40,7 +40,9 @@ namespace SysaLix.PluginCore.Plugin
                 {
                     try
                     {
+                        // Copies of the program's own assemblies stay unloaded, so each has one identity.
                         var name = AssemblyName.GetAssemblyName(file).Name;
+                        if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(file)))) continue;
                         if (AppDomain.CurrentDomain.GetAssemblies().Any(a => a.GetName().Name == name)) continue;
                         _pluginAssemblies.Add(Assembly.LoadFrom(file));
                     }
