@@ -85,7 +85,7 @@ namespace SeatBeltAppearanceInspectionSystem.UserControls
 
         private void InitData()
         {
-            EventNotificationCenter.Subcribe<FlawViewRefreshNotificationData>(OnFlawRefreshHandler, ref _eventSubcribes);
+            EventNotificationCenter.Subcribe<FlawViewRefreshNotificationData>(OnFlawRefreshHandler, ref _eventSubcribes, true);
         }
 
         private void OnFlawRefreshHandler(FlawViewRefreshNotificationData data)
@@ -255,15 +255,16 @@ namespace SeatBeltAppearanceInspectionSystem.UserControls
             if (e.Button ==  MouseButtons.Left)
             {
                 // The file name is rebuilt from the label texts, with the camera label shifted to
-                // 0-based. For example, image 12 on camera label 3 gives "12#CCD2-<NgTime>.png".
+                // 0-based. For example, image 12 on camera label 3 gives "12#CCD2-<NgTime>.png"
+                // when the project saves result images as png.
                 // CameraIndex must be set to a number before this runs, or Convert.ToInt32 throws.
-                string imageName = lblImageInedx.Text + "#CCD" + (Convert.ToInt32(lblCameraIndex.Text) - 1).ToString() + "-" + lblNgTime.Text + ".png";
+                string imageName = lblImageInedx.Text + "#CCD" + (Convert.ToInt32(lblCameraIndex.Text) - 1).ToString() + "-" + lblNgTime.Text + "." + AppSetting.Instance.ProjectSetting.SaveResultImageFormat;
                 // Split always returns at least one element, so [0] exists even for empty text.
                 // Only the first id picks the folder.
                 string[] algTool = lblAlgorithmToolsId.Text.Split('/');
                 // The date folder is today's date, not the NG time, so only images saved under
                 // today's folder are found.
-                string fileName =Path.Combine(Settings.AppSetting.Instance.BaseDir4Image2Save, "Images", ProjectManager. CurrentProject.Name,
+                string fileName =Path.Combine(AppSetting.Instance.BaseDir4Image2Save, "Images", ProjectManager. CurrentProject.Name,
                                                        $"{ Convert.ToInt32(lblCameraIndex.Text) - 1}", $"{DateTime.Now:yyyyMMdd}",
                                                       algTool[0], imageName);
                

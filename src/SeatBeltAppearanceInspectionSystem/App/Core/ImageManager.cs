@@ -1,12 +1,9 @@
 using SysaLix.EVSCore.Camera;
 using SysaLix.EVSCore.Common;
-using SysaLix.EVSCore.Devices;
 using SysaLix.EVSLib.Cameras;
 using SysaLix.EVSLib.Message;
 using SysaLix.EVSLib.Project;
 using SysaLix.EVSLib.Settings;
-using SysaLix.EVSLib.Tools;
-using SysaLix.EVSLib.Util.Logs;
 using SeatBeltAppearanceInspectionSystem.App.Fetch;
 using SeatBeltAppearanceInspectionSystem.App.Inspect;
 using SeatBeltAppearanceInspectionSystem.Settings;

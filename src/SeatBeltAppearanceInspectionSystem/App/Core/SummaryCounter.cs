@@ -69,6 +69,7 @@ namespace SeatBeltAppearanceInspectionSystem.App.Core
             YieldNG = Total == 0 ? 0 : (float)NG / Total;
 
             Updated?.Invoke(this, EventArgs.Empty);
+            Save();
         }
 
         private void Save()

@@ -1,4 +1,3 @@
-using SysaLix.Common.Net.Http;
 using SeatBeltAppearanceInspectionSystem.App.Core;
 using SeatBeltAppearanceInspectionSystem.App.Trigger;
 using System.Threading;

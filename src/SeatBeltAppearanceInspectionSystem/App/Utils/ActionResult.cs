@@ -33,3 +33,33 @@ namespace SeatBeltAppearanceInspectionSystem.App.Utils
         public static implicit operator bool(ActionResult<T> d) => d.Success;
     }
 }
+
+namespace SeatBeltAppearanceInspectionSystem.App.Utils
+{
+    /// <summary>
+    /// Outcome of an action: code 0 is success, anything else a failure with a message.
+    /// </summary>
+    public class ActionResult
+    {
+        public ActionResult() { }
+
+        public ActionResult(int code, string message)
+        {
+            Code = code;
+            Message = message;
+        }
+
+        public ActionResult(int code, string message, Exception exception) : this(code, message)
+        {
+            Exception = exception;
+        }
+
+        public int Code { get; protected set; }
+
+        public string Message { get; protected set; }
+
+        public Exception Exception { get; protected set; }
+
+        public bool Success => Code == 0;
+    }
+}
