@@ -4,6 +4,7 @@ using SeatBeltAppearanceInspectionSystem.App.Trigger;
 using SeatBeltAppearanceInspectionSystem.Settings;
 using SysaLix.EVSCore.Camera;
 using SysaLix.EVSLib.Settings;
+using System;
 using System.Collections.Generic;
 using System.IO;
 
@@ -28,7 +29,16 @@ namespace SeatBeltAppearanceInspectionSystem.Tool
             for (var i = 0; i < SettingManager.DeviceSetting.CameraCount; i++)
             {
                 var camera = ProjectManager.CurrentProject?.GetImageProcessFlow(i)?.Camera;
-                if (camera != null) _cameras.Add(camera);
+                if (camera == null) continue;
+                _cameras.Add(camera);
+                try
+                {
+                    if (!camera.IsOpen) camera.Open();
+                }
+                catch (Exception ex)
+                {
+                    LoggerHelper.Instance.OnMessage(new MessageEventArgs(new Exception($"相机{i + 1}打开失败: {ex.Message}", ex), true, MessageLevel.Error));
+                }
             }
             var config = AppConfig.Instance;
             if (config.IsOffline) return;
@@ -71,7 +81,7 @@ namespace SeatBeltAppearanceInspectionSystem.Tool
         {
             foreach (var camera in _cameras)
             {
-                camera.Stop();
+                camera.Close();
             }
             _cameras.Clear();
             _plc?.Dispose();

@@ -56,6 +56,7 @@ namespace SeatBeltAppearanceInspectionSystem.App.Config
         /// <summary>
         /// 保存日志的天数
         /// </summary>
+        [Newtonsoft.Json.JsonProperty]
         public int LogSaveDays { get; internal set; } = 180;
 
         /// <summary>
