@@ -26,8 +26,8 @@ namespace SysaLix.EVSFormLib
                 Text = caption,
             })
             {
-                dialog.Controls.Add(new ProgressBar { Style = ProgressBarStyle.Marquee, Dock = DockStyle.Bottom, Height = 20 });
                 dialog.Controls.Add(new Label { Text = caption, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
+                dialog.Controls.Add(new ProgressBar { Style = ProgressBarStyle.Marquee, Dock = DockStyle.Bottom, Height = 20 });
                 dialog.Shown += (s, e) =>
                 {
                     Task task = Task.Run(work);

@@ -57,7 +57,8 @@ namespace SysaLix.Log
                 Encoding = Encoding.Default,
                 KeepFileOpen = false,
             };
-            config.AddRule(LogLevel.Error, LogLevel.Fatal, errorFile, name);
+            // First, so that a final rule of NLog.config cannot stop it.
+            config.LoggingRules.Insert(0, new LoggingRule(name, LogLevel.Error, LogLevel.Fatal, errorFile));
             LogManager.Configuration = config;
             return LogManager.GetLogger(name);
         }
