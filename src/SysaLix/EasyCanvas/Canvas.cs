@@ -119,9 +119,13 @@ namespace SysaLix.EasyCanvas
             _tool = null;
         }
 
+        /// <summary>
+        /// Repaints the host; callable from any thread (FlawsView updates from a worker).
+        /// </summary>
         public void Invalidate()
         {
-            _control.Invalidate();
+            if (_control.InvokeRequired) _control.BeginInvoke(new Action(_control.Invalidate));
+            else _control.Invalidate();
         }
 
         public void Dispose()
