@@ -1,4 +1,3 @@
-using SysaLix.EasyCanvas.Core;
 using SysaLix.EVSCore.AlgorithmTools;
 using SysaLix.EVSCore.Notification;
 using SysaLix.EVSLib;
