@@ -1,0 +1,280 @@
+// Stand-in for DevExpress WinForms (DevExpress.XtraBars and DevExpress.XtraBars.Ribbon): a RibbonForm
+// whose Ribbon shows its pages, groups and bar items as a plain tool strip; clicking a bar item
+// raises its ItemClick.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraBars
+{
+    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+
+    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+
+    public class ItemClickEventArgs : EventArgs
+    {
+        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        public BarItem Item { get; }
+        public BarItemLink Link { get; }
+    }
+
+    public class BarItemImageOptions
+    {
+        private readonly BarItem owner;
+        private Image image, largeImage;
+        internal BarItemImageOptions(BarItem owner) { this.owner = owner; }
+        public Image Image { get => image; set { image = value; owner.UpdateLinks(); } }
+        public Image LargeImage { get => largeImage; set { largeImage = value; owner.UpdateLinks(); } }
+    }
+
+    /// <summary>A command; each link to it shows as one tool strip item.</summary>
+    public class BarItem : Component
+    {
+        private string caption, name;
+        private bool enabled = true;
+        private BarItemVisibility visibility;
+        internal readonly List<BarItemLink> Links = new List<BarItemLink>();
+
+        public BarItem() { ImageOptions = new BarItemImageOptions(this); }
+
+        public string Name { get => name; set { name = value; UpdateLinks(); } }
+        /// <summary>Found by name through reflection by the language loader.</summary>
+        public string Caption { get => caption; set { caption = value; UpdateLinks(); } }
+        public bool Enabled { get => enabled; set { enabled = value; UpdateLinks(); } }
+        public BarItemVisibility Visibility { get => visibility; set { visibility = value; UpdateLinks(); } }
+        public int Id { get; set; }
+        public string Hint { get; set; }
+        public BarItemImageOptions ImageOptions { get; }
+        public StateAppearances ItemAppearance { get; } = new StateAppearances();
+        public event ItemClickEventHandler ItemClick;
+
+        public void PerformClick() => OnClick(Links.FirstOrDefault());
+        internal void OnClick(BarItemLink link) { if (enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this, link)); }
+        internal virtual ToolStripItem CreateView() => new ToolStripButton();
+        internal void UpdateLinks() { foreach (var link in Links) link.UpdateView(); }
+    }
+
+    public class BarButtonItem : BarItem { }
+
+    /// <summary>A text shown in a bar (a status label).</summary>
+    public class BarStaticItem : BarItem
+    {
+        internal override ToolStripItem CreateView() => new ToolStripLabel();
+    }
+
+    public class BarItemLink
+    {
+        internal readonly ToolStripItem View;
+
+        internal BarItemLink(BarItem item)
+        {
+            Item = item;
+            View = item.CreateView();
+            View.Click += (s, e) => item.OnClick(this);
+            item.Links.Add(this);
+            UpdateView();
+        }
+
+        public BarItem Item { get; }
+
+        internal void UpdateView()
+        {
+            View.Name = Item.Name;
+            View.Text = Item.Caption;
+            View.Enabled = Item.Enabled;
+            View.Visible = Item.Visibility != BarItemVisibility.Never;
+            View.Image = Item.ImageOptions.LargeImage ?? Item.ImageOptions.Image;
+            View.TextImageRelation = Item.ImageOptions.LargeImage != null ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
+            View.ToolTipText = Item.Hint;
+            if (Item.ItemAppearance.Normal.Options.UseFont && Item.ItemAppearance.Normal.Font != null) View.Font = Item.ItemAppearance.Normal.Font;
+        }
+    }
+
+    public class BarItemLinkCollection : IEnumerable<BarItemLink>
+    {
+        private readonly List<BarItemLink> links = new List<BarItemLink>();
+        internal event EventHandler Changed;
+        public int Count => links.Count;
+        public BarItemLink this[int index] => links[index];
+        public BarItemLink Add(BarItem item)
+        {
+            var link = new BarItemLink(item);
+            links.Add(link);
+            Changed?.Invoke(this, EventArgs.Empty);
+            return link;
+        }
+        public void Clear()
+        {
+            foreach (var link in links) link.Item.Links.Remove(link);
+            links.Clear();
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+        public IEnumerator<BarItemLink> GetEnumerator() => links.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class BarItems : ItemList<BarItem> { }
+
+    public class Bar
+    {
+        public string BarName { get; set; }
+        public string Text { get; set; }
+        public StateAppearances BarAppearance { get; } = new StateAppearances();
+    }
+
+    public class Bars : ItemList<Bar> { }
+
+    public class BarManager : Component, ISupportInitialize
+    {
+        public BarManager() { }
+        public BarManager(IContainer container) { container?.Add(this); }
+        public BarItems Items { get; } = new BarItems();
+        public Bars Bars { get; } = new Bars();
+        public Control Form { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class PopupMenu : Component, ISupportInitialize
+    {
+        public PopupMenu() { }
+        public PopupMenu(IContainer container) { container?.Add(this); }
+        public BarManager Manager { get; set; }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public class RibbonPageGroup : Component
+    {
+        private string text;
+        internal RibbonPage Page;
+        public RibbonPageGroup() { ItemLinks.Changed += (s, e) => Page?.Ribbon?.Rebuild(); }
+        public RibbonPageGroup(string text) : this() { this.text = text; }
+        public string Name { get; set; }
+        public string Text { get => text; set { text = value; Page?.Ribbon?.Rebuild(); } }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+    }
+
+    public class RibbonPage : Component
+    {
+        private string text;
+        internal RibbonControl Ribbon;
+        public RibbonPage()
+        {
+            Groups.Changed += (s, e) =>
+            {
+                foreach (var group in Groups) group.Page = this;
+                Ribbon?.Rebuild();
+            };
+        }
+        public RibbonPage(string text) : this() { this.text = text; }
+        public string Name { get; set; }
+        public string Text { get => text; set { text = value; Ribbon?.Rebuild(); } }
+        public ItemList<RibbonPageGroup> Groups { get; } = new ItemList<RibbonPageGroup>();
+    }
+
+    /// <summary>The ribbon as a tool strip: page captions (when more than one page), then each group's items, groups split by separators.
+    /// Hidden while it has no pages.</summary>
+    public class RibbonControl : ToolStrip, ISupportInitialize
+    {
+        public RibbonControl()
+        {
+            Dock = DockStyle.Top;
+            GripStyle = ToolStripGripStyle.Hidden;
+            Visible = false;
+            Pages.Changed += (s, e) =>
+            {
+                foreach (var page in Pages) page.Ribbon = this;
+                Rebuild();
+            };
+        }
+
+        public new BarItems Items { get; } = new BarItems();
+        public ItemList<RibbonPage> Pages { get; } = new ItemList<RibbonPage>();
+        public BarItem ExpandCollapseItem { get; } = new BarButtonItem();
+        public int MaxItemId { get; set; }
+        public RibbonStatusBar StatusBar { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        internal void Rebuild()
+        {
+            base.Items.Clear();
+            foreach (var page in Pages)
+            {
+                if (Pages.Count > 1)
+                    base.Items.Add(new ToolStripLabel(page.Text) { Font = new Font(Font, FontStyle.Bold) });
+                foreach (var group in page.Groups)
+                {
+                    if (base.Items.Count > 0) base.Items.Add(new ToolStripSeparator());
+                    foreach (var link in group.ItemLinks) base.Items.Add(link.View);
+                }
+            }
+            Visible = Pages.Count > 0;
+            if (Visible) SendToBack();
+        }
+    }
+
+    /// <summary>A status strip at the bottom showing its item links; hidden while it has none.</summary>
+    public class RibbonStatusBar : ToolStrip
+    {
+        public RibbonStatusBar()
+        {
+            Dock = DockStyle.Bottom;
+            GripStyle = ToolStripGripStyle.Hidden;
+            Visible = false;
+            ItemLinks.Changed += (s, e) =>
+            {
+                base.Items.Clear();
+                foreach (var link in ItemLinks) base.Items.Add(link.View);
+                Visible = ItemLinks.Count > 0;
+            };
+        }
+
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public RibbonControl Ribbon { get; set; }
+    }
+
+    /// <summary>A Form with a Ribbon (never null) and an optional StatusBar, both in its Controls.</summary>
+    public class RibbonForm : Form
+    {
+        private RibbonControl ribbon;
+        private RibbonStatusBar statusBar;
+
+        public RibbonForm() { Ribbon = new RibbonControl(); }
+
+        public RibbonControl Ribbon
+        {
+            get => ribbon;
+            set
+            {
+                if (ribbon != null && ribbon != value) Controls.Remove(ribbon);
+                ribbon = value ?? new RibbonControl();
+                Controls.Add(ribbon);
+            }
+        }
+
+        public RibbonStatusBar StatusBar
+        {
+            get => statusBar;
+            set
+            {
+                if (statusBar != null && statusBar != value) Controls.Remove(statusBar);
+                statusBar = value;
+                if (value != null) Controls.Add(value);
+            }
+        }
+
+        public ImageLayout BackgroundImageLayoutStore { get; set; }
+    }
+}
