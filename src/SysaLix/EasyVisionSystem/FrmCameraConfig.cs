@@ -10,11 +10,7 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTab.Buttons;
 using DevExpress.XtraTab.ViewInfo;
 using SysaLix.AppUtils;
-using SysaLix.AppUtils.Common;
 using SysaLix.EasyCanvas;
-using SysaLix.EasyCanvas.Shapes;
-using SysaLix.EasyCanvas.Tools;
-using SysaLix.EasyCanvas.Undo;
 using SysaLix.EasyVisionSystem.AppCode;
 using SysaLix.EasyVisionSystem.Notification;
 using SysaLix.EasyVisionSystem.UserControls;
@@ -22,22 +18,16 @@ using SysaLix.EVSCore;
 using SysaLix.EVSCore.AlgorithmTools;
 using SysaLix.EVSCore.Camera;
 using SysaLix.EVSCore.Common;
-using SysaLix.EVSCore.Exception;
 using SysaLix.EVSCore.IOController;
 using SysaLix.EVSCore.Light;
 using SysaLix.EVSCore.Notification;
 using SysaLix.EVSCore.Peripheral;
 using SysaLix.EVSCore.Preprocessor;
-using SysaLix.EVSCore.Project;
 using SysaLix.EVSLib;
-using SysaLix.EVSLib.Canvas;
 using SysaLix.EVSLib.Cameras;
 using SysaLix.EVSLib.Message;
-using SysaLix.EVSLib.Models;
-using SysaLix.EVSLib.Notification;
 using SysaLix.EVSLib.Project;
 using SysaLix.EVSLib.Settings;
-using SysaLix.HikVisionCamera;
 using SysaLix.Log;
 using SysaLix.PluginCore;
 using SysaLix.PluginCore.Plugin;
@@ -182,13 +172,14 @@ namespace SysaLix.EasyVisionSystem
 
         private void InitCcdSettingConfig()
         {
-            // Rebuilds everything from the array given to the constructor. Both dictionaries are
+            // Rebuilds everything from the project's current flows. Both dictionaries are
             // cleared so the keys can be added again.
             xtraTabControlCCD.SuspendLayout();
             xtraTabControlCCD.TabPages.Clear();
             _imageProcessFlows.Clear();
             _ccdConfigDictionary.Clear();
 
+            _configs = UiInteractionMgr.GetImageProcessFlows.ToArray();
             foreach (var imageProcessFlow in _configs)
             {
                 int ccdIndex = imageProcessFlow.Index;
@@ -464,9 +455,9 @@ namespace SysaLix.EasyVisionSystem
         /// <param name="e"></param>
         private void OnCcdSettingChangedHandler(CcdSettingChangedEventNotificationData e)
         {
-            // Only the Init mode rebuilds. A rebuild recreates every page from the array given to
-            // the constructor, so edits not yet saved in the views are lost.
-            if (!IsHandleCreated || e.ChangeMode != CcdSettingChangedEventNotificationData.Mode.Init) return;
+            // Only the Init mode rebuilds. A rebuild recreates every page from the project's
+            // current flows, so edits not yet saved in the views are lost.
+            if (!IsHandleCreated || e.ChangeMode != EventNotificationChangeMode.Init) return;
 
             int tick = Environment.TickCount;
             InitCcdSettingConfig();

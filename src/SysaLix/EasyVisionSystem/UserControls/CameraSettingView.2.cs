@@ -2,53 +2,22 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using SysaLix.EasyVisionSystem.FrmCachedModelManager;
 using SysaLix.EasyVisionSystem.Notification;
-using SysaLix.EasyVisionSystem.Setting;
-using SysaLix.EasyVisionSystem.UCCameraCached;
-using SysaLix.EasyVisionSystem.UserControls.UCLightingControl;
-using SysaLix.EasyVisionSystem.UserControls.UCReferenceImageSetting;
 using SysaLix.EVSCore.Camera;
 using SysaLix.EVSCore.Camera._3D;
-using SysaLix.EVSCore.Camera._Mono;
-using SysaLix.EVSCore.Camera.Default;
 using SysaLix.EVSCore.Common;
-using SysaLix.EVSCore.Configuration;
-using SysaLix.EVSCore.LightingDevice.Controllers.Chiyuan;
-using SysaLix.EVSCore.LightingDevice.Controllers.Kelong;
-using SysaLix.EVSCore.LightingDevice.Controllers.TianYing;
-using SysaLix.EVSCore.LightingDevice;
 using SysaLix.EVSCore.Peripheral;
 using SysaLix.EVSCore.ZoomLens;
-using SysaLix.EVSFormLib.FrmNavigate;
 using SysaLix.EVSFormLib;
 using SysaLix.EVSLib.Cameras;
-using SysaLix.EVSLib.Common;
 using SysaLix.EVSLib.Message;
-using SysaLix.EVSLib.Station.Evaluating;
-using SysaLix.EVSLib.Stations.Evaluation;
-using SysaLix.EVSLib.Stations.Evaluation.Processors;
 using SysaLix.EVSLib;
 using SysaLix.Log;
 using SysaLix.PluginCore.Plugin;
-using SysaLix.PluginCore.PluginProvider;
-using SysaLix.EasyVisionSystem.UCImageQualitySetting;
-using SysaLix.EasyVisionSystem.Cameras;
 using SysaLix.PluginCore.Json;
-using SysaLix.EVSLib.Model3D;
 using SysaLix.EasyVisionSystem.AppCode;
-using SysaLix.EVSCore.Camera.Enum;
-using SysaLix.EVSCore.Common.Exceptions;
-using SysaLix.EVSCore.Common.AlgorithmSetting.Interface;
-using SysaLix.EVSCore.Common.AlgorithmSetting;
-using SysaLix.EVSCore.Common.BaseSetting;
-using SysaLix.EVSCore.ThrowMessageBoxUtility;
-using SysaLix.EVSCore.Environments;
 using DevExpress.XtraEditors.ColorWheel;
-using SysaLix.EasyVisionSystem.AppCode.Login;
 using DevExpress.XtraEditors.Mask;
-using SysaLix.EVSCore.Common.UniteExceptions;
-using SysaLix.EVSCore.Tcp;
 
 namespace SysaLix.EasyVisionSystem.UserControls
 {
@@ -407,6 +376,46 @@ namespace SysaLix.EasyVisionSystem.UserControls
             LoggerHelper.Debug($"CCD{CcdIndex}-{CameraConfig.Index} UpdateCameraConfig Trigger Finished,{Environment.TickCount - time1}ms");
         }
 
+        /// <summary>
+        /// Writes the camera page into CameraConfig. On the first configuration a change of
+        /// brand, model or id also takes the camera of that id from the camera factory.
+        /// </summary>
+        private void UpdateCameraBase()
+        {
+            if (!_initialized) return;
+            if (IsFirstConfig)
+            {
+                var modelId = new CameraModel(cmbBrand.Text, cmbModel.Text).Id;
+                // 3D cameras are reached through the IP field, 2D cameras through the chosen ID.
+                var id = ctrlItemIp.Visibility == DevExpress.XtraLayout.Utils.LayoutVisibility.Always ? txtId.Text : cmbID.Text;
+                var controller = PluginManager.Instance.GetFactory<ICameraControllerFactory>().GetController(modelId);
+                if (controller != null && !string.IsNullOrEmpty(id) && (Camera?.Id != id || Camera.Model.Id != modelId))
+                {
+                    var camera = controller.GetCamera(id);
+                    if (camera != null)
+                    {
+                        try
+                        {
+                            camera.Open();
+                        }
+                        catch (Exception ex)
+                        {
+                            LoggerHelper.Error($"CCD{CcdIndex}-{CameraConfig.Index} InitCamera {id} Error", ex);
+                        }
+                        Camera = camera;
+                    }
+                }
+            }
+            var param = CameraConfig.CameraParamInfo;
+            if (cmbPixelFormat.SelectedIndex >= 0) param.PixelFormat = cmbPixelFormat.Text;
+            param.ExposureInUs = ((object)spnedtExposure.EditValue).ParseInt();
+            param.Gain = ((object)spnedtGain.EditValue).ParseDouble();
+            param.Gamma[0] = ((object)spnedtGamma.EditValue).ParseDouble();
+            param.ROI = new Rectangle(param.ROI.X, param.ROI.Y, ((object)txtImageWidth.EditValue).ParseInt(), ((object)txtImageHeight.EditValue).ParseInt());
+            CameraConfig.TriggerInfo.TriggerDelayInUs = ((object)spnedtDelay.EditValue).ParseInt();
+            CameraConfig.LengthPerPixel = LengthPerPixel;
+        }
+
         private void UpdateCameraTrigger()
         {
             if (!_initialized) return;
@@ -460,6 +469,42 @@ namespace SysaLix.EasyVisionSystem.UserControls
                 txtLengthPerPixel.Text = string.Format("{0:G6}", length);
             }
         }
+
+        /// <summary>
+        /// Makes this page share the camera of <paramref name="source"/>, the first page of the
+        /// same CCD, and show its camera, monitor port, thread count and trigger values.
+        /// </summary>
+        public void UpdateCameraUi(CameraSettingView source)
+        {
+            // While copying, _initialized is false, so nothing is written back into CameraConfig
+            // and this page raises no CameraBaseInfoChangedHandler of its own.
+            var initialized = _initialized;
+            _initialized = false;
+            try
+            {
+                Camera = source.Camera;
+                CameraConfig.CameraParamInfo.PixelFormat = source.CameraConfig.CameraParamInfo.PixelFormat;
+                cmbBrand.SelectedIndex = cmbBrand.Properties.Items.IndexOf(source.cmbBrand.Text);
+                cmbModel.SelectedIndex = cmbModel.Properties.Items.IndexOf(source.cmbModel.Text);
+                cmbID.SelectedIndex = cmbID.Properties.Items.IndexOf(source.cmbID.Text);
+                txtId.Text = source.txtId.Text;
+                cmbPixelFormat.SelectedIndex = cmbPixelFormat.Properties.Items.IndexOf(source.cmbPixelFormat.Text);
+                lookupMonitorFeedPort.EditValue = source.lookupMonitorFeedPort.EditValue;
+                spinDetectThreadCount.EditValue = source.spinDetectThreadCount.EditValue;
+                radioTriggerMode.EditValue = source.radioTriggerMode.EditValue;
+                cmbTriggerSource.Text = source.cmbTriggerSource.Text;
+                lookUpInputChannel.EditValue = source.lookUpInputChannel.EditValue;
+                lookUpOutputChannel.EditValue = source.lookUpOutputChannel.EditValue;
+                txtFetchTimeoutInMs.EditValue = source.txtFetchTimeoutInMs.EditValue;
+                lookUpOutputChannelBeforeFetchingImage.EditValue = source.lookUpOutputChannelBeforeFetchingImage.EditValue;
+                lookUpOutputChannelAfterCameraReady.EditValue = source.lookUpOutputChannelAfterCameraReady.EditValue;
+                spnedtSingalNeglectCount.EditValue = source.spnedtSingalNeglectCount.EditValue;
+            }
+            finally
+            {
+                _initialized = initialized;
+            }
+        }
         #endregion
 
         #region 私有方法
@@ -490,6 +535,16 @@ namespace SysaLix.EasyVisionSystem.UserControls
                 }
             }
             return defaultIndex;
+        }
+
+        /// <summary>
+        /// Going home and setting the position need a connected lens.
+        /// </summary>
+        private void SetZoomLensOperationEnabled(bool enabled)
+        {
+            btnZoomLensGoHome.Enabled = enabled;
+            trkbZoomLensPosition.Enabled = enabled;
+            spnZoomLensPosition.Enabled = enabled;
         }
         #endregion
 

@@ -3,16 +3,13 @@ using SysaLix.EasyVisionSystem.Dtos;
 using SysaLix.EasyVisionSystem.Notification;
 using SysaLix.EVSCore.Camera;
 using SysaLix.EVSCore.Common;
-using SysaLix.EVSCore.Debug;
 using SysaLix.EVSCore.IOController;
-using SysaLix.EVSCore.Log;
 using SysaLix.EVSCore.Notification;
 using SysaLix.EVSCore.Peripheral;
 using SysaLix.EVSCore.ZoomLens;
 using SysaLix.EVSLib.Project;
 using SysaLix.EVSLib.Settings;
 using SysaLix.Log;
-using SysaLix.Multilanguage;
 using SysaLix.PluginCore.Plugin;
 using System;
 using System.Collections.Generic;
@@ -264,9 +261,9 @@ namespace SysaLix.EasyVisionSystem.UserControls
                 spnedtGain.Properties.MinValue = (decimal)limits[0];
                 spnedtGain.Properties.MaxValue = (decimal)limits[1];
 
-                trackBarGamma.Properties.Minimum = (int)limits[2];
+                trackBarGamma.Properties.Minimum = (int)Math.Ceiling(limits[2] * 10);
                 trackBarGamma.Properties.Maximum = (int)Math.Ceiling(limits[3] * 10);
-                trackBarGamma.EditValue = Camera.GetGamma();
+                trackBarGamma.EditValue = Camera.GetGamma() * 10;
                 trackBarGamma.Properties.Labels[0].Value = trackBarGamma.Properties.Minimum;
                 trackBarGamma.Properties.Labels[0].Label = trackBarGamma.Properties.Labels[0].Value.ToString();
                 trackBarGamma.Properties.Labels[1].Value = trackBarGamma.Properties.Maximum;
