@@ -22,13 +22,18 @@ namespace Tests.Framework
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "CoreTests-" + Guid.NewGuid().ToString("N"));
 
+        private readonly string _logDir = AppSetting.Instance.BaseDir4Log;
+
         public CoreTests()
         {
             Directory.CreateDirectory(_dir);
+            // Errors logged by the framework go to the temporary folder.
+            AppSetting.Instance.BaseDir4Log = _dir;
         }
 
         public void Dispose()
         {
+            AppSetting.Instance.BaseDir4Log = _logDir;
             try { Directory.Delete(_dir, true); } catch (IOException) { }
         }
 
