@@ -145,7 +145,13 @@ namespace DevExpress.XtraEditors
         {
             base.OnPaint(pevent);
             Look.PaintFallback(this, pevent.Graphics, Image, toolTip);
+            // Mono draws no text when a line is taller than the button's inner box (e.g. CJK text on a 22 px button).
+            if (IsMono && ClientSize.Height - 8 < Font.Height && !string.IsNullOrEmpty(Text))
+                TextRenderer.DrawText(pevent.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
+
+        private static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
     }
 
     public class PanelControl : Panel, ISupportInitialize

@@ -35,7 +35,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Common base of the editors: a Control hosting one WinForms control.</summary>
-    public class BaseEdit : Control
+    public class BaseEdit : Control, ISupportInitialize
     {
         private static readonly System.Windows.Forms.ToolTip Tips = new System.Windows.Forms.ToolTip();
         private object editValue;
@@ -52,6 +52,8 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get => toolTip; set { toolTip = value; Tips.SetToolTip(Inner ?? this, value); } }
         public ToolTipIconType ToolTipIconType { get; set; }
         public IStyleController StyleController { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
 
         protected override Size DefaultSize => new Size(100, 20);
 

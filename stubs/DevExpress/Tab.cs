@@ -122,7 +122,7 @@ namespace DevExpress.XtraTab
             page.Visible = false;
             page.Dock = DockStyle.Fill;
             Controls.Add(page);
-            if (page == pending || (selected == null && page.PageVisible))
+            if (page == pending || (pending == null && selected == null))
             {
                 pending = null;
                 if (page.PageVisible) SetSelected(page);
@@ -176,7 +176,8 @@ namespace DevExpress.XtraTab
                 if (box.Key is XtraTabPage page)
                 {
                     if (page == selected) r.Height += 2;
-                    g.FillRectangle(page == selected ? SystemBrushes.Window : SystemBrushes.ControlLight, r);
+                    g.FillRectangle(page == selected ? SystemBrushes.Window : SystemBrushes.Control, r);
+                    if (page == selected) g.FillRectangle(SystemBrushes.Highlight, r.X, r.Y, r.Width, 2);
                     g.DrawLines(SystemPens.ControlDark, new[] { new Point(r.X, r.Bottom), new Point(r.X, r.Y), new Point(r.Right, r.Y), new Point(r.Right, r.Bottom) });
                     TextRenderer.DrawText(g, page.Text, Font, r, page.Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
                 }
