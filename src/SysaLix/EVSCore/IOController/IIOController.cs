@@ -20,7 +20,6 @@ namespace SysaLix.EVSCore.IOController
     /// </summary>
     public interface IIOControllerFactory
     {
-        string[] SupportedBrands { get; }
         /// <summary>
         /// The controller of <paramref name="id"/>; null when it is not available.
         /// </summary>

@@ -10,10 +10,8 @@ namespace SysaLix.EVSCore.Light
     {
         string Id { get; }
         void SetBrightness(int channel, int brightness);
-        int GetBrightness(int channel);
         void TurnOn(int channel);
         void TurnOff(int channel);
-        bool IsOn(int channel);
     }
 
     /// <summary>

@@ -16,7 +16,6 @@ namespace SysaLix.EVSCore.ZoomLens
         bool Init();
         void Uninit();
         void GoHome(bool wait);
-        void MoveTo(int position);
         int GetPosition();
     }
 
