@@ -323,7 +323,7 @@ namespace DevExpress.XtraEditors
         private object Clamp(object value)
         {
             var number = ToNumber(value);
-            if (number == null || !HasRange) return value;
+            if (number == null || !HasRange || Properties.Initializing) return value;
             if (number < Properties.MinValue) return Properties.MinValue;
             if (number > Properties.MaxValue) return Properties.MaxValue;
             return value;
@@ -474,9 +474,10 @@ namespace DevExpress.XtraEditors
         public override object EditValue { get => base.EditValue; set => SetEditValue(Clamp(value)); }
         protected override Size DefaultSize => new Size(100, 45);
 
-        private int Clamp(object value)
+        private object Clamp(object value)
         {
             decimal number = Math.Round(ToNumber(value) ?? 0m);
+            if (PropertiesCore.Initializing) return (int)number;
             int max = Math.Max(PropertiesCore.Minimum, PropertiesCore.Maximum);
             return (int)Math.Max(PropertiesCore.Minimum, Math.Min(max, number));
         }
@@ -495,7 +496,7 @@ namespace DevExpress.XtraEditors
                 box.LargeChange = Math.Max(1, p.LargeChange);
                 box.TickFrequency = Math.Max(1, (max - p.Minimum) / 10);
                 box.Enabled = !p.ReadOnly;
-                int clamped = Clamp(base.EditValue);
+                object clamped = Clamp(base.EditValue);
                 if (!ValuesEqual(clamped, base.EditValue))
                 {
                     muted = true;
@@ -623,6 +624,8 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public void BeginInit() => initCount++;
         public void EndInit() { if (initCount > 0 && --initCount == 0) OnChanged(); }
+        /// <summary>Between BeginInit and EndInit values are not clamped, as the range may not be set yet.</summary>
+        internal bool Initializing => initCount > 0;
         protected void OnChanged() { if (initCount == 0) OwnerEdit?.ApplyProperties(); }
         /// <summary>Sets a field and applies the change; shortens the property setters.</summary>
         protected void Set<T>(ref T field, T value) { field = value; OnChanged(); }
