@@ -18,7 +18,6 @@ namespace SysaLix.EVSLib
         public List<IAlgorithmTool> AlgorithmTools { get; set; } = new List<IAlgorithmTool>();
         public float LengthPerPixel { get; set; } = 1f;
         public ICollection<ICapturedImage> Images { get; } = new List<ICapturedImage>();
-        public int Mode { get; private set; }
 
         /// <summary>
         /// Uses <paramref name="tools"/> and clears their previous results.
@@ -31,11 +30,11 @@ namespace SysaLix.EVSLib
 
         /// <summary>
         /// Runs every tool on the images; true exactly when at least one tool is NG. A tool that
-        /// throws is logged and the others still run.
+        /// throws is logged and the others still run. The tools here do not depend on
+        /// <paramref name="mode"/>.
         /// </summary>
         public bool Run(int mode)
         {
-            Mode = mode;
             var images = Images.ToList();
             foreach (var tool in AlgorithmTools)
             {

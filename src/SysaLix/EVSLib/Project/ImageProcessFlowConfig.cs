@@ -13,7 +13,6 @@ namespace SysaLix.EVSLib.Project
         public string Code { get; set; }
         public int CameraIndex { get; set; }
         public int CameraConfigIndex { get; set; }
-        public string FileName { get; set; }
     }
 
     /// <summary>

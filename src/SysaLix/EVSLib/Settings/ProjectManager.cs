@@ -1,6 +1,5 @@
 using SysaLix.EVSCore.AlgorithmTools;
 using SysaLix.EVSLib.Project;
-using System.IO;
 
 namespace SysaLix.EVSLib.Settings
 {
@@ -36,19 +35,6 @@ namespace SysaLix.EVSLib.Settings
         public static void SetCurrentProject(EVSProject project)
         {
             CurrentProject = project;
-        }
-
-        /// <summary>
-        /// Opens AppSetting's current project, creating it with <paramref name="ccdCount"/> CCDs
-        /// when its folder does not exist, and makes it current.
-        /// </summary>
-        public static EVSProject OpenOrCreateCurrentProject(int ccdCount)
-        {
-            var setting = AppSetting.Instance;
-            var dir = Path.Combine(setting.ProjectDir, setting.CurrentProjectName);
-            var project = Directory.Exists(dir) ? OpenProject(dir) : CreateProject(dir, ccdCount);
-            SetCurrentProject(project);
-            return project;
         }
     }
 }

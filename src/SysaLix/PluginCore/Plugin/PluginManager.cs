@@ -19,14 +19,6 @@ namespace SysaLix.PluginCore.Plugin
 
         public static PluginManager Instance { get; } = new PluginManager();
 
-        public IReadOnlyList<Assembly> PluginAssemblies
-        {
-            get
-            {
-                lock (_lock) return _pluginAssemblies.ToList();
-            }
-        }
-
         /// <summary>
         /// Loads every .dll of <paramref name="dir"/> that is neither loaded yet nor one of the
         /// program's own assemblies.

@@ -2,7 +2,6 @@ namespace SysaLix.EVSCore.Notification.Data
 {
     public enum ObjectDetectionEventNotificationType
     {
-        Started,
         Completed
     }
 
