@@ -496,6 +496,8 @@ namespace DevExpress.XtraEditors
                 box.LargeChange = Math.Max(1, p.LargeChange);
                 box.TickFrequency = Math.Max(1, (max - p.Minimum) / 10);
                 box.Enabled = !p.ReadOnly;
+                PerformLayout();
+                Invalidate();
                 object clamped = Clamp(base.EditValue);
                 if (!ValuesEqual(clamped, base.EditValue))
                 {
@@ -512,6 +514,27 @@ namespace DevExpress.XtraEditors
         protected override void OnEditValueChanged()
         {
             if (!muted) base.OnEditValueChanged();
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (PropertiesCore.ShowLabels) box.SetBounds(0, 0, Width, Math.Max(0, Height - Font.Height));
+        }
+
+        /// <summary>With ShowLabels, each label's text is drawn below the track at its value.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            var p = PropertiesCore;
+            if (!p.ShowLabels) return;
+            int range = Math.Max(1, Math.Max(p.Minimum, p.Maximum) - p.Minimum);
+            foreach (var label in p.Labels.Where(l => l.Visible && !string.IsNullOrEmpty(l.Label)))
+            {
+                var size = TextRenderer.MeasureText(label.Label, Font);
+                int x = 12 + (int)((long)(Width - 24) * (label.Value - p.Minimum) / range) - size.Width / 2;
+                TextRenderer.DrawText(e.Graphics, label.Label, Font, new Point(Math.Max(0, Math.Min(Width - size.Width, x)), Height - size.Height), ForeColor);
+            }
         }
     }
 
@@ -691,8 +714,9 @@ namespace DevExpress.XtraEditors.Repository
         public int Maximum { get => maximum; set => Set(ref maximum, value); }
         public int SmallChange { get => smallChange; set => Set(ref smallChange, value); }
         public int LargeChange { get => largeChange; set => Set(ref largeChange, value); }
-        public bool ShowLabels { get; set; }
-        /// <summary>Kept for the program to read back; not drawn.</summary>
+        public RepositoryItemTrackBar() { Labels.Changed += (s, e) => OnChanged(); }
+        private bool showLabels;
+        public bool ShowLabels { get => showLabels; set => Set(ref showLabels, value); }
         public TrackBarLabelCollection Labels { get; } = new TrackBarLabelCollection();
     }
 
