@@ -423,8 +423,8 @@ namespace SysaLix.EasyVisionSystem.UserControls
             // 
             trackBarGamma.Location = new System.Drawing.Point(99, 279);
             trackBarGamma.Name = "trackBarGamma";
-            trackBarGamma.Properties.Labels.Add(new DevExpress.XtraEditors.Repository.TrackBarLabel("1", 1));
-            trackBarGamma.Properties.Labels.Add(new DevExpress.XtraEditors.Repository.TrackBarLabel("40", 40));
+            trackBarGamma.Properties.Labels.Add(new DevExpress.XtraEditors.Repository.TrackBarLabel("0.1", 1));
+            trackBarGamma.Properties.Labels.Add(new DevExpress.XtraEditors.Repository.TrackBarLabel("4", 40));
             trackBarGamma.Properties.Maximum = 40;
             trackBarGamma.Properties.Minimum = 1;
             trackBarGamma.Properties.ShowLabels = true;

@@ -265,9 +265,9 @@ namespace SysaLix.EasyVisionSystem.UserControls
                 trackBarGamma.Properties.Maximum = (int)Math.Ceiling(limits[3] * 10);
                 trackBarGamma.EditValue = Camera.GetGamma() * 10;
                 trackBarGamma.Properties.Labels[0].Value = trackBarGamma.Properties.Minimum;
-                trackBarGamma.Properties.Labels[0].Label = trackBarGamma.Properties.Labels[0].Value.ToString();
+                trackBarGamma.Properties.Labels[0].Label = (trackBarGamma.Properties.Labels[0].Value / 10.0).ToString();
                 trackBarGamma.Properties.Labels[1].Value = trackBarGamma.Properties.Maximum;
-                trackBarGamma.Properties.Labels[1].Label = trackBarGamma.Properties.Labels[1].Value.ToString();
+                trackBarGamma.Properties.Labels[1].Label = (trackBarGamma.Properties.Labels[1].Value / 10.0).ToString();
                 spnedtGamma.Properties.MinValue = (decimal)limits[2];
                 spnedtGamma.Properties.MaxValue = (decimal)limits[3];
 
