@@ -96,7 +96,7 @@ namespace DevExpress.XtraTab
         public void EndUpdate() { ResumeLayout(); Invalidate(); }
 
         protected override Size DefaultSize => new Size(300, 300);
-        private int HeaderHeight => Font.Height + 10;
+        private int HeaderHeight => Font.Height + 12;
 
         public override Rectangle DisplayRectangle => new Rectangle(1, HeaderHeight, Math.Max(0, Width - 2), Math.Max(0, Height - HeaderHeight - 1));
 
@@ -112,6 +112,7 @@ namespace DevExpress.XtraTab
         {
             var previous = selected;
             selected = page;
+            if (page != null) page.Bounds = DisplayRectangle;
             foreach (var p in TabPages) p.Visible = p == page;
             Invalidate();
             if (page != null) SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, page));
@@ -122,6 +123,7 @@ namespace DevExpress.XtraTab
             page.Visible = false;
             page.Dock = DockStyle.Fill;
             Controls.Add(page);
+            page.Bounds = DisplayRectangle;
             if (page == pending || (pending == null && selected == null))
             {
                 pending = null;
@@ -144,6 +146,13 @@ namespace DevExpress.XtraTab
             Invalidate();
         }
 
+        /// <summary>Pages fill the area below the header even while the layout is suspended, as the program adds them so.</summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            foreach (var page in TabPages) page.Bounds = DisplayRectangle;
+        }
+
         /// <summary>The header boxes: visible pages from the left, custom buttons from the right.</summary>
         private List<KeyValuePair<object, Rectangle>> HeaderBoxes()
         {
@@ -153,7 +162,7 @@ namespace DevExpress.XtraTab
             {
                 int w = Math.Max(button.Width, TextRenderer.MeasureText(button.Caption ?? "", Font).Width + 8);
                 right -= w + 2;
-                boxes.Add(new KeyValuePair<object, Rectangle>(button, new Rectangle(right, 3, w, h - 3)));
+                boxes.Add(new KeyValuePair<object, Rectangle>(button, new Rectangle(right, 2, w, h - 2)));
             }
             foreach (var page in TabPages.Where(p => p.PageVisible))
             {
