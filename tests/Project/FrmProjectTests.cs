@@ -7,7 +7,7 @@ using System.IO;
 using System.Reflection;
 using Xunit;
 
-namespace Tests.Project
+namespace Tests.ProjectWindow
 {
     /// <summary>
     /// The project window on a fresh saved project, driven through its own controls and buttons.
