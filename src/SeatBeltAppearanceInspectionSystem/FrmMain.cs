@@ -142,6 +142,8 @@ namespace SeatBeltAppearanceInspectionSystem
         /// </summary>
         private void FrmMain_Load(object sender, EventArgs e)
         {
+            MessageCenter.Instance.MessageReceived += MessageCenter_MessageReceived;
+            LoggerHelper.Instance.Message += LoggerHelper_Message;
             NativeMethod.TimeBeginPeriod(1);
             Startup.Init();
             OpenProject();
@@ -162,10 +164,9 @@ namespace SeatBeltAppearanceInspectionSystem
             _okBase = SummaryCounter.Instance.OK;
             _ngBase = SummaryCounter.Instance.NG;
             SummaryCounter.Instance.Updated += SummaryCounter_Updated;
-            ShowSummary();
+            // The yields are not stored; update computes them from the restored counts.
+            SummaryCounter.Instance.update();
             EventNotificationCenter.Subcribe<Statistics>(OnStatistics, ref _subscribes);
-            MessageCenter.Instance.MessageReceived += MessageCenter_MessageReceived;
-            LoggerHelper.Instance.Message += LoggerHelper_Message;
             MultilanguageManager.ApplyLanguage(this);
             _refreshTimer.Start();
             AddMessage(DateTime.Now, "Info", $"项目 {ProjectManager.CurrentProject.Name} 已打开");
