@@ -496,6 +496,7 @@ namespace SysaLix.EasyVisionSystem.UserControls
             btnLengthPerPixelDetection.Size = new System.Drawing.Size(136, 28);
             btnLengthPerPixelDetection.StyleController = layoutControl1;
             btnLengthPerPixelDetection.TabIndex = 17;
+            btnLengthPerPixelDetection.Click += btnLengthPerPixelDetection_Click;
             // 
             // spinDetectLegthTimeout
             // 
