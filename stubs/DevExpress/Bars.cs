@@ -13,8 +13,6 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
-
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class ItemClickEventArgs : EventArgs
@@ -24,49 +22,26 @@ namespace DevExpress.XtraBars
         public BarItemLink Link { get; }
     }
 
-    public class BarItemImageOptions
-    {
-        private readonly BarItem owner;
-        private Image image, largeImage;
-        internal BarItemImageOptions(BarItem owner) { this.owner = owner; }
-        public Image Image { get => image; set { image = value; owner.UpdateLinks(); } }
-        public Image LargeImage { get => largeImage; set { largeImage = value; owner.UpdateLinks(); } }
-    }
-
     /// <summary>A command; each link to it shows as one tool strip item.</summary>
     public class BarItem : Component
     {
         private string caption, name;
-        private bool enabled = true;
-        private BarItemVisibility visibility;
         internal readonly List<BarItemLink> Links = new List<BarItemLink>();
 
-        public BarItem() { ImageOptions = new BarItemImageOptions(this); }
+        public BarItem() { ItemAppearance.Normal.Changed += (s, e) => UpdateLinks(); }
 
         public string Name { get => name; set { name = value; UpdateLinks(); } }
         /// <summary>Found by name through reflection by the language loader.</summary>
         public string Caption { get => caption; set { caption = value; UpdateLinks(); } }
-        public bool Enabled { get => enabled; set { enabled = value; UpdateLinks(); } }
-        public BarItemVisibility Visibility { get => visibility; set { visibility = value; UpdateLinks(); } }
-        public int Id { get; set; }
-        public string Hint { get; set; }
-        public BarItemImageOptions ImageOptions { get; }
         public StateAppearances ItemAppearance { get; } = new StateAppearances();
         public event ItemClickEventHandler ItemClick;
 
         public void PerformClick() => OnClick(Links.FirstOrDefault());
-        internal void OnClick(BarItemLink link) { if (enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this, link)); }
-        internal virtual ToolStripItem CreateView() => new ToolStripButton();
+        internal void OnClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
         internal void UpdateLinks() { foreach (var link in Links) link.UpdateView(); }
     }
 
     public class BarButtonItem : BarItem { }
-
-    /// <summary>A text shown in a bar (a status label).</summary>
-    public class BarStaticItem : BarItem
-    {
-        internal override ToolStripItem CreateView() => new ToolStripLabel();
-    }
 
     public class BarItemLink
     {
@@ -75,7 +50,7 @@ namespace DevExpress.XtraBars
         internal BarItemLink(BarItem item)
         {
             Item = item;
-            View = item.CreateView();
+            View = new ToolStripButton();
             View.Click += (s, e) => item.OnClick(this);
             item.Links.Add(this);
             UpdateView();
@@ -87,11 +62,6 @@ namespace DevExpress.XtraBars
         {
             View.Name = Item.Name;
             View.Text = Item.Caption;
-            View.Enabled = Item.Enabled;
-            View.Visible = Item.Visibility != BarItemVisibility.Never;
-            View.Image = Item.ImageOptions.LargeImage ?? Item.ImageOptions.Image;
-            View.TextImageRelation = Item.ImageOptions.LargeImage != null ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
-            View.ToolTipText = Item.Hint;
             if (Item.ItemAppearance.Normal.Options.UseFont && Item.ItemAppearance.Normal.Font != null) View.Font = Item.ItemAppearance.Normal.Font;
         }
     }
@@ -109,12 +79,6 @@ namespace DevExpress.XtraBars
             Changed?.Invoke(this, EventArgs.Empty);
             return link;
         }
-        public void Clear()
-        {
-            foreach (var link in links) link.Item.Links.Remove(link);
-            links.Clear();
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
         public IEnumerator<BarItemLink> GetEnumerator() => links.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -123,8 +87,6 @@ namespace DevExpress.XtraBars
 
     public class Bar
     {
-        public string BarName { get; set; }
-        public string Text { get; set; }
         public StateAppearances BarAppearance { get; } = new StateAppearances();
     }
 
@@ -136,7 +98,6 @@ namespace DevExpress.XtraBars
         public BarManager(IContainer container) { container?.Add(this); }
         public BarItems Items { get; } = new BarItems();
         public Bars Bars { get; } = new Bars();
-        public Control Form { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -145,7 +106,6 @@ namespace DevExpress.XtraBars
     {
         public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
-        public BarManager Manager { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public void BeginInit() { }
         public void EndInit() { }
@@ -201,9 +161,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public new BarItems Items { get; } = new BarItems();
         public ItemList<RibbonPage> Pages { get; } = new ItemList<RibbonPage>();
-        public BarItem ExpandCollapseItem { get; } = new BarButtonItem();
-        public int MaxItemId { get; set; }
-        public RibbonStatusBar StatusBar { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -225,31 +182,10 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    /// <summary>A status strip at the bottom showing its item links; hidden while it has none.</summary>
-    public class RibbonStatusBar : ToolStrip
-    {
-        public RibbonStatusBar()
-        {
-            Dock = DockStyle.Bottom;
-            GripStyle = ToolStripGripStyle.Hidden;
-            Visible = false;
-            ItemLinks.Changed += (s, e) =>
-            {
-                base.Items.Clear();
-                foreach (var link in ItemLinks) base.Items.Add(link.View);
-                Visible = ItemLinks.Count > 0;
-            };
-        }
-
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        public RibbonControl Ribbon { get; set; }
-    }
-
-    /// <summary>A Form with a Ribbon (never null) and an optional StatusBar, both in its Controls.</summary>
+    /// <summary>A Form with a Ribbon (never null) in its Controls.</summary>
     public class RibbonForm : Form
     {
         private RibbonControl ribbon;
-        private RibbonStatusBar statusBar;
 
         public RibbonForm() { Ribbon = new RibbonControl(); }
 
@@ -261,17 +197,6 @@ namespace DevExpress.XtraBars.Ribbon
                 if (ribbon != null && ribbon != value) Controls.Remove(ribbon);
                 ribbon = value ?? new RibbonControl();
                 Controls.Add(ribbon);
-            }
-        }
-
-        public RibbonStatusBar StatusBar
-        {
-            get => statusBar;
-            set
-            {
-                if (statusBar != null && statusBar != value) Controls.Remove(statusBar);
-                statusBar = value;
-                if (value != null) Controls.Add(value);
             }
         }
 

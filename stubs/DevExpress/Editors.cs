@@ -28,10 +28,7 @@ namespace DevExpress.XtraEditors
     public static class XtraMessageBox
     {
         public static DialogResult Show(string text) => MessageBox.Show(text);
-        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
     }
 
     /// <summary>Common base of the editors: a Control hosting one WinForms control.</summary>
@@ -262,8 +259,7 @@ namespace DevExpress.XtraEditors
         public RepositoryItemLookUpEdit Properties { get; }
         public override string Text => box.SelectedIndex >= 0 ? box.Text : Convert.ToString(EditValue) ?? "";
 
-        /// <summary>The DataSource row whose value is EditValue, or null.</summary>
-        public object GetSelectedDataRow() => rows.FirstOrDefault(r => ValuesEqual(Member(r, Properties.ValueMember), EditValue));
+        private object SelectedRow => rows.FirstOrDefault(r => ValuesEqual(Member(r, Properties.ValueMember), EditValue));
 
         public override void Refresh()
         {
@@ -286,7 +282,7 @@ namespace DevExpress.XtraEditors
 
         protected override void UpdateInner()
         {
-            var row = GetSelectedDataRow();
+            var row = SelectedRow;
             box.SelectedIndex = row == null ? -1 : rows.IndexOf(row);
         }
 
@@ -339,7 +335,6 @@ namespace DevExpress.XtraEditors
                 box.Maximum = HasRange ? Properties.MaxValue : Wide;
                 var digits = Regex.Match(Properties.Mask.EditMask ?? "", @"^[NnFf](\d+)$");
                 box.DecimalPlaces = !Properties.IsFloatValue ? 0 : digits.Success ? Math.Min(10, int.Parse(digits.Groups[1].Value)) : 2;
-                box.Increment = Properties.Increment;
                 box.ReadOnly = Properties.ReadOnly;
                 UpdateInner();
             });
@@ -359,7 +354,6 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemCheckEdit Properties { get; }
-        public event EventHandler CheckedChanged;
         public bool Checked { get => EditValue is bool b ? b : ToNumber(EditValue) is decimal d && d != 0; set => EditValue = value; }
         public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
 
@@ -370,12 +364,6 @@ namespace DevExpress.XtraEditors
             box.Text = Properties.Caption;
             box.AutoCheck = !Properties.ReadOnly;
         }
-
-        protected override void OnEditValueChanged()
-        {
-            CheckedChanged?.Invoke(this, EventArgs.Empty);
-            base.OnEditValueChanged();
-        }
     }
 
     /// <summary>Radio buttons for Properties.Items; EditValue is the value of the checked item.</summary>
@@ -383,7 +371,6 @@ namespace DevExpress.XtraEditors
     {
         private readonly Panel panel = new Panel();
         private readonly List<RadioButton> buttons = new List<RadioButton>();
-        private int lastIndex = -1;
 
         public RadioGroup()
         {
@@ -394,7 +381,6 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemRadioGroup Properties { get; }
-        public event EventHandler SelectedIndexChanged;
 
         public int SelectedIndex
         {
@@ -426,7 +412,6 @@ namespace DevExpress.XtraEditors
                 ArrangeButtons();
                 UpdateInner();
             });
-            lastIndex = SelectedIndex;
         }
 
         private void ArrangeButtons()
@@ -439,16 +424,6 @@ namespace DevExpress.XtraEditors
                 buttons[i].SetBounds(4 + i % columns * width, i / columns * height, width - 4, height);
         }
 
-        protected override void OnEditValueChanged()
-        {
-            int index = SelectedIndex;
-            if (index != lastIndex)
-            {
-                lastIndex = index;
-                SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-            }
-            base.OnEditValueChanged();
-        }
     }
 
     /// <summary>A slider; values outside Properties.Minimum..Maximum are clamped.</summary>
@@ -627,7 +602,6 @@ namespace DevExpress.XtraEditors.Mask
         public string EditMask { get; set; } = "";
         public MaskType MaskType { get; set; }
         public bool BeepOnError { get; set; }
-        public bool UseMaskAsDisplayFormat { get; set; }
     }
 }
 
@@ -686,11 +660,10 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemSpinEdit : RepositoryItemTextEdit
     {
-        private decimal minValue, maxValue, increment = 1m;
+        private decimal minValue, maxValue;
         private bool isFloatValue = true;
         public decimal MinValue { get => minValue; set => Set(ref minValue, value); }
         public decimal MaxValue { get => maxValue; set => Set(ref maxValue, value); }
-        public decimal Increment { get => increment; set => Set(ref increment, value); }
         public bool IsFloatValue { get => isFloatValue; set => Set(ref isFloatValue, value); }
     }
 

@@ -39,7 +39,6 @@ namespace DevExpress.XtraGrid
         public ItemList<RepositoryItem> RepositoryItems { get; } = new ItemList<RepositoryItem>();
         public ItemList<BaseView> ViewCollection { get; } = new ItemList<BaseView>();
         public object DataSource { get => dataSource; set { dataSource = value; Grid.DataSource = value; } }
-        public void RefreshDataSource() { Grid.DataSource = null; Grid.DataSource = dataSource; }
         public void BeginInit() { }
         public void EndInit() => Rebuild();
 

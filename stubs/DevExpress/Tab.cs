@@ -50,17 +50,14 @@ namespace DevExpress.XtraTab
         public XtraTabPage this[int index] => pages[index];
         public int IndexOf(XtraTabPage page) => pages.IndexOf(page);
         public bool Contains(XtraTabPage page) => pages.Contains(page);
-        public void Add(XtraTabPage page) => Insert(pages.Count, page);
-        public XtraTabPage Add(string text) { var page = new XtraTabPage { Text = text }; Add(page); return page; }
-        public void AddRange(XtraTabPage[] items) { foreach (var page in items) Add(page); }
-        public void Insert(int index, XtraTabPage page)
+        public void Add(XtraTabPage page)
         {
             if (pages.Contains(page)) return;
-            pages.Insert(index, page);
+            pages.Add(page);
             owner.OnPageAdded(page);
         }
+        public void AddRange(XtraTabPage[] items) { foreach (var page in items) Add(page); }
         public void Remove(XtraTabPage page) { if (pages.Remove(page)) owner.OnPageRemoved(page); }
-        public void RemoveAt(int index) => Remove(pages[index]);
         public void Clear() { foreach (var page in pages.ToList()) Remove(page); }
         public IEnumerator<XtraTabPage> GetEnumerator() => pages.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
