@@ -17,7 +17,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
-namespace Tests.CameraConfig
+namespace Tests.CameraWindow
 {
     /// <summary>
     /// The camera configuration window on a fresh two-CCD project whose cameras are two local
