@@ -107,7 +107,11 @@ namespace SysaLix.EVSCore.Common
                 bitmap.UnlockBits(src);
                 copy.UnlockBits(dst);
             }
-            copy.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
+            // mono reports resolution 0 for bitmaps made in memory, which SetResolution refuses.
+            if (bitmap.HorizontalResolution > 0 && bitmap.VerticalResolution > 0)
+            {
+                copy.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
+            }
             return copy;
         }
 
