@@ -169,7 +169,7 @@ namespace SysaLix.EasyVisionSystem
         {
             var page = mainXtraTabControl.SelectedTabPage;
             if (page == xtraTabPageSetting2 && cmbLightControllerBrand.Properties.Items.Count == 0)
-                cmbLightControllerBrand.Properties.Items.AddRange(PluginManager.Instance.GetFactory<ILightControllerFactory>().SupportedBrands);
+                cmbLightControllerBrand.Properties.Items.AddRange(PluginManager.Instance.GetFactory<ILightControllerFactory>()?.SupportedBrands ?? new string[0]);
             else if (page == tbpComSetting && cmbComControllerPort.Properties.Items.Count == 0)
                 cmbComControllerPort.Properties.Items.AddRange(SerialPort.GetPortNames());
             else if (page == tbpBarCodeScanner && cmbBarCodeScanners.Properties.Items.Count == 0)
