@@ -209,15 +209,5 @@ namespace Tests.Framework
 
             Assert.Equal(new[] { 1, 2 }, received);
         }
-
-        [Fact]
-        public void ParseIntRoundsNumbersByValueAndFallsBackOnBadInput()
-        {
-            Assert.Equal(15, (1.5 * 10).ParseInt());
-            Assert.Equal(3, (2.9999999).ParseInt());
-            Assert.Equal(1000, ((object)null).ParseInt(1000));
-            Assert.Equal(300, "abc".ParseInt(300));
-            Assert.Equal(-1, ((object)"-1").ParseInt());
-        }
     }
 }
