@@ -38,7 +38,22 @@ namespace DevExpress.XtraGrid
         public BaseView DefaultView => MainView ?? (MainView = new GridView());
         public ItemList<RepositoryItem> RepositoryItems { get; } = new ItemList<RepositoryItem>();
         public ItemList<BaseView> ViewCollection { get; } = new ItemList<BaseView>();
-        public object DataSource { get => dataSource; set { dataSource = value; Grid.DataSource = value; } }
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                dataSource = value;
+                Grid.DataSource = value;
+                // A row added to the data source becomes the focused row when the view asks for it.
+                if (value is IBindingList list) list.ListChanged += (s, e) =>
+                {
+                    if (e.ListChangedType == ListChangedType.ItemAdded && (mainView as GridView)?.OptionsNavigation.AutoFocusNewRow == true
+                        && e.NewIndex < Grid.RowCount && Grid.ColumnCount > 0)
+                        Grid.CurrentCell = Grid.Rows[e.NewIndex].Cells[0];
+                };
+            }
+        }
         public void BeginInit() { }
         public void EndInit() => Rebuild();
 
