@@ -156,7 +156,8 @@ namespace DevExpress.XtraEditors
         {
             var mask = PropertiesCore.Mask;
             if (mask.MaskType != MaskType.RegEx || string.IsNullOrEmpty(mask.EditMask)) return;
-            if (Regex.IsMatch(Box.Text, "^(?:" + mask.EditMask + ")$")) return;
+            // The DevExpress mask syntax allows "\_", which .NET regular expressions reject.
+            if (Regex.IsMatch(Box.Text, "^(?:" + mask.EditMask.Replace(@"\_", "_") + ")$")) return;
             if (mask.BeepOnError) System.Media.SystemSounds.Beep.Play();
             EditValue = textOnEnter;
         }
