@@ -1,9 +1,11 @@
 using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
 using SysaLix.EasyVisionSystem;
 using SysaLix.EVSLib.Project;
 using SysaLix.EVSLib.Settings;
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Xunit;
 
@@ -91,6 +93,22 @@ namespace Tests.ProjectWindow
                 Assert.Equal("保存后的图像宽高各为原图的1/8", Get<LabelControl>(form, "lblSaveRawResolution").Text);
                 Assert.Equal("保存后的图像宽高各为原图的1/2", Get<LabelControl>(form, "lblSaveNgResolution").Text);
             }
+        }
+
+        [Fact]
+        public void DeleteRemovesTheAddedVariableAndOkSavesTheRest()
+        {
+            var form = Open();
+            var page = Get<XtraTabPage>(form, "xtraTabPageVariables");
+            page.PageVisible = true;
+            Get<XtraTabControl>(form, "mainXtraTabControl").SelectedTabPage = page;
+            var add = Get<SimpleButton>(form, "btnAddVariable");
+            add.PerformClick();
+            add.PerformClick();
+            Get<SimpleButton>(form, "btnDeleteVariable").PerformClick();
+            Get<SimpleButton>(form, "btnOK").PerformClick();
+
+            Assert.Equal(new[] { "Var1" }, ProjectManager.CurrentProject.LoadSetting<ProjectSetting>().GlobalVariables.Select(v => v.Code));
         }
 
         [Fact]
