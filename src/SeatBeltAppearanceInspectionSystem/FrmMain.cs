@@ -48,6 +48,7 @@ namespace SeatBeltAppearanceInspectionSystem
         private BarButtonItem btnReset;
         private BarButtonItem btnCameraConfig;
         private BarButtonItem btnProject;
+        private BarButtonItem btnFont;
         private TableLayoutPanel tblFlawsViews;
         private TableLayoutPanel tblCounters;
         private ListBox lstMessages;
@@ -83,6 +84,7 @@ namespace SeatBeltAppearanceInspectionSystem
             btnReset = NewBarItem("btnReset", "计数清零", BtnReset_ItemClick);
             btnCameraConfig = NewBarItem("btnCameraConfig", "相机配置", BtnCameraConfig_ItemClick);
             btnProject = NewBarItem("btnProject", "项目设置", BtnProject_ItemClick);
+            btnFont = NewBarItem("btnFont", "字体", BtnFont_ItemClick);
             var groupInspect = new RibbonPageGroup("检测") { Name = "groupInspect" };
             groupInspect.ItemLinks.Add(btnStart);
             groupInspect.ItemLinks.Add(btnStop);
@@ -90,6 +92,7 @@ namespace SeatBeltAppearanceInspectionSystem
             var groupSetting = new RibbonPageGroup("设置") { Name = "groupSetting" };
             groupSetting.ItemLinks.Add(btnCameraConfig);
             groupSetting.ItemLinks.Add(btnProject);
+            groupSetting.ItemLinks.Add(btnFont);
             var pageHome = new RibbonPage("主页") { Name = "pageHome" };
             pageHome.Groups.Add(groupInspect);
             pageHome.Groups.Add(groupSetting);
@@ -250,6 +253,14 @@ namespace SeatBeltAppearanceInspectionSystem
             using (var frm = new FrmProject())
             {
                 frm.ShowDialog(this);
+            }
+        }
+
+        private void BtnFont_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (var dialog = new FontDialog { Font = Font })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK) LanguageFormProvider.ChangeFormFont(dialog.Font);
             }
         }
 

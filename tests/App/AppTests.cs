@@ -155,6 +155,28 @@ namespace Tests.App
             Assert.Equal(frames, ImageManager.Instance.FetchServices.Select(x => x.MaxImageIndex).ToArray());
             Assert.False(ImageManager.Instance.IsRunning);
         }
+
+        [Fact]
+        public void UnreachablePlcIsReportedNotThrown()
+        {
+            Line.Use();
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            AppConfig.Instance.IsOffline = false;
+            AppConfig.Instance.PLCIP = "127.0.0.1";
+            AppConfig.Instance.PLCPort = port;
+            try
+            {
+                DeviceManager.Instance.Init();
+                Assert.False(DeviceManager.Instance.SendStopSignal());
+            }
+            finally
+            {
+                DeviceManager.Instance.Uninit();
+            }
+        }
     }
 
     public class StorageTests

@@ -270,7 +270,7 @@ namespace SeatBeltAppearanceInspectionSystem.UserControls
                 if (File.Exists(fileName))
                 {
                     PictureBox display = new PictureBox() { SizeMode = PictureBoxSizeMode.AutoSize, Image = Image.FromFile(fileName), Location = new Point(0, 0) };
-                    Form form = new Form() {  Width=display.Width, Height =display.Height,  StartPosition= FormStartPosition.CenterParent, Text=imageName, Controls = { display } };
+                    Form form = new Form() {  ClientSize = display.Image.Size,  StartPosition= FormStartPosition.CenterParent, Text=imageName, Controls = { display } };
                     form.ShowDialog();
                 }
                 else

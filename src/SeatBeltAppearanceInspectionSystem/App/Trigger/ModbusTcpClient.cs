@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 
 namespace SeatBeltAppearanceInspectionSystem.App.Trigger
 {
@@ -33,10 +34,18 @@ namespace SeatBeltAppearanceInspectionSystem.App.Trigger
             {
                 if (_client != null) return;
                 var client = new TcpClient { ReceiveTimeout = TimeoutMs, SendTimeout = TimeoutMs };
-                if (!client.ConnectAsync(_host, _port).Wait(TimeoutMs))
+                var connect = client.ConnectAsync(_host, _port);
+                // A connect that fails after the wait gave up is observed here, not by the crash handler.
+                connect.ContinueWith(t => t.Exception, TaskContinuationOptions.OnlyOnFaulted);
+                try
                 {
+                    if (!connect.Wait(TimeoutMs)) throw new IOException($"PLC {_host}:{_port} did not answer within {TimeoutMs} ms");
+                }
+                catch (Exception ex)
+                {
+                    // A refused connection faults the task (AggregateException of a SocketException).
                     client.Close();
-                    throw new IOException($"PLC {_host}:{_port} did not answer within {TimeoutMs} ms");
+                    throw ex as IOException ?? new IOException($"PLC {_host}:{_port}: {ex.GetBaseException().Message}", ex);
                 }
                 _client = client;
             }
