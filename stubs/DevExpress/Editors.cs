@@ -299,7 +299,13 @@ namespace DevExpress.XtraEditors
     public class SpinEdit : BaseEdit
     {
         private const decimal Wide = 1000000000000m;
-        private readonly NumericUpDown box = new NumericUpDown { Minimum = -Wide, Maximum = Wide };
+        private readonly NumericUpDown box = new SpinBox { Minimum = -Wide, Maximum = Wide };
+
+        /// <summary>Mono's NumericUpDown keeps ChangingText set when code rewrites an unchanged text, and then takes the user's next keystroke for its own (a one-digit edit was lost).</summary>
+        private class SpinBox : NumericUpDown
+        {
+            protected override void UpdateEditText() { base.UpdateEditText(); ChangingText = false; }
+        }
 
         public SpinEdit()
         {

@@ -421,6 +421,7 @@ namespace SysaLix.EasyVisionSystem.UserControls
             // 
             // trackBarGamma
             // 
+            trackBarGamma.EditValue = 10;
             trackBarGamma.Location = new System.Drawing.Point(99, 279);
             trackBarGamma.Name = "trackBarGamma";
             trackBarGamma.Properties.Labels.Add(new DevExpress.XtraEditors.Repository.TrackBarLabel("0.1", 1));
