@@ -13,8 +13,6 @@ namespace Devices
 
         private readonly SimIOController _controller = new SimIOController(Brand);
 
-        public string[] SupportedBrands => new[] { Brand };
-
         /// <summary>
         /// The project names its IO card by brand; any other brand is not available.
         /// </summary>

@@ -1,6 +1,6 @@
 // Stands in for a motorised zoom lens controller (one brand) on a serial port: Init opens the
-// port, each move is written to it as a text command ("HOME", "MOVE n"), and the lens keeps its
-// position within MinLength..MaxLength.
+// port, going home is written to it as the text command "HOME", and the lens keeps its position
+// within MinLength..MaxLength.
 using SysaLix.EVSCore.ZoomLens;
 using SysaLix.Log;
 using System;
@@ -101,13 +101,15 @@ namespace Devices
 
         public void GoHome(bool wait)
         {
-            Move(MinLength, "HOME");
-        }
-
-        public void MoveTo(int position)
-        {
-            position = Math.Max(MinLength, Math.Min(MaxLength, position));
-            Move(position, "MOVE " + position);
+            lock (_lock)
+            {
+                if (_stream == null) throw new InvalidOperationException($"变焦镜头未连接: {_port}");
+                var bytes = Encoding.ASCII.GetBytes("HOME\r\n");
+                _stream.Write(bytes, 0, bytes.Length);
+                _stream.Flush();
+                _position = MinLength;
+            }
+            LoggerHelper.Debug($"ZoomLens {_port} HOME, position {MinLength}");
         }
 
         public int GetPosition()
@@ -116,19 +118,6 @@ namespace Devices
             {
                 return _position;
             }
-        }
-
-        private void Move(int position, string command)
-        {
-            lock (_lock)
-            {
-                if (_stream == null) throw new InvalidOperationException($"变焦镜头未连接: {_port}");
-                var bytes = Encoding.ASCII.GetBytes(command + "\r\n");
-                _stream.Write(bytes, 0, bytes.Length);
-                _stream.Flush();
-                _position = position;
-            }
-            LoggerHelper.Debug($"ZoomLens {_port} {command}, position {position}");
         }
     }
 }

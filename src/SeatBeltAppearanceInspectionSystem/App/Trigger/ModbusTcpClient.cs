@@ -11,6 +11,7 @@ namespace SeatBeltAppearanceInspectionSystem.App.Trigger
     /// </summary>
     public class ModbusTcpClient : IDisposable
     {
+        private const int TimeoutMs = 1000;
         private readonly string _host;
         private readonly int _port;
         private readonly byte _unit;
@@ -18,15 +19,12 @@ namespace SeatBeltAppearanceInspectionSystem.App.Trigger
         private TcpClient _client;
         private ushort _transactionId;
 
-        public ModbusTcpClient(string host, int port, int unit, int timeoutMs = 1000)
+        public ModbusTcpClient(string host, int port, int unit)
         {
             _host = host;
             _port = port;
             _unit = (byte)unit;
-            TimeoutMs = timeoutMs;
         }
-
-        public int TimeoutMs { get; }
 
         public void Connect()
         {

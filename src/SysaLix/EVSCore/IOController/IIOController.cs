@@ -8,7 +8,6 @@ namespace SysaLix.EVSCore.IOController
     /// </summary>
     public interface IIOController
     {
-        string Id { get; }
         /// <summary>
         /// Pulses the output <paramref name="channel"/>.
         /// </summary>

@@ -133,11 +133,6 @@ namespace SysaLix.EVSLib.Project
             if (type == ProjectSettingType.Project) _projectSetting = setting as ProjectSetting;
         }
 
-        public void SaveSetting<T>(T setting) where T : class, new()
-        {
-            SaveSetting(setting, SettingTypeOf(typeof(T)));
-        }
-
         /// <summary>
         /// Writes the flows and the project setting.
         /// </summary>
