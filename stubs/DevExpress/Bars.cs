@@ -6,7 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -15,12 +14,7 @@ namespace DevExpress.XtraBars
 {
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
-        public BarItem Item { get; }
-        public BarItemLink Link { get; }
-    }
+    public class ItemClickEventArgs : EventArgs { }
 
     /// <summary>A command; each link to it shows as one tool strip item.</summary>
     public class BarItem : Component
@@ -36,8 +30,7 @@ namespace DevExpress.XtraBars
         public StateAppearances ItemAppearance { get; } = new StateAppearances();
         public event ItemClickEventHandler ItemClick;
 
-        public void PerformClick() => OnClick(Links.FirstOrDefault());
-        internal void OnClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+        internal void OnClick() => ItemClick?.Invoke(this, new ItemClickEventArgs());
         internal void UpdateLinks() { foreach (var link in Links) link.UpdateView(); }
     }
 
@@ -51,7 +44,7 @@ namespace DevExpress.XtraBars
         {
             Item = item;
             View = new ToolStripButton();
-            View.Click += (s, e) => item.OnClick(this);
+            View.Click += (s, e) => item.OnClick();
             item.Links.Add(this);
             UpdateView();
         }
@@ -70,8 +63,6 @@ namespace DevExpress.XtraBars
     {
         private readonly List<BarItemLink> links = new List<BarItemLink>();
         internal event EventHandler Changed;
-        public int Count => links.Count;
-        public BarItemLink this[int index] => links[index];
         public BarItemLink Add(BarItem item)
         {
             var link = new BarItemLink(item);
@@ -92,23 +83,15 @@ namespace DevExpress.XtraBars
 
     public class Bars : ItemList<Bar> { }
 
-    public class BarManager : Component, ISupportInitialize
+    public class BarManager : Component
     {
-        public BarManager() { }
-        public BarManager(IContainer container) { container?.Add(this); }
         public BarItems Items { get; } = new BarItems();
         public Bars Bars { get; } = new Bars();
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
-    public class PopupMenu : Component, ISupportInitialize
+    public class PopupMenu : Component
     {
-        public PopupMenu() { }
-        public PopupMenu(IContainer container) { container?.Add(this); }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 }
 
@@ -145,7 +128,7 @@ namespace DevExpress.XtraBars.Ribbon
 
     /// <summary>The ribbon as a tool strip: page captions (when more than one page), then each group's items, groups split by separators.
     /// Hidden while it has no pages.</summary>
-    public class RibbonControl : ToolStrip, ISupportInitialize
+    public class RibbonControl : ToolStrip
     {
         public RibbonControl()
         {
@@ -161,8 +144,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public new BarItems Items { get; } = new BarItems();
         public ItemList<RibbonPage> Pages { get; } = new ItemList<RibbonPage>();
-        public void BeginInit() { }
-        public void EndInit() { }
 
         internal void Rebuild()
         {
@@ -185,20 +166,9 @@ namespace DevExpress.XtraBars.Ribbon
     /// <summary>A Form with a Ribbon (never null) in its Controls.</summary>
     public class RibbonForm : Form
     {
-        private RibbonControl ribbon;
+        public RibbonForm() { Controls.Add(Ribbon); }
 
-        public RibbonForm() { Ribbon = new RibbonControl(); }
-
-        public RibbonControl Ribbon
-        {
-            get => ribbon;
-            set
-            {
-                if (ribbon != null && ribbon != value) Controls.Remove(ribbon);
-                ribbon = value ?? new RibbonControl();
-                Controls.Add(ribbon);
-            }
-        }
+        public RibbonControl Ribbon { get; } = new RibbonControl();
 
         public ImageLayout BackgroundImageLayoutStore { get; set; }
     }

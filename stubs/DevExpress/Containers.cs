@@ -31,22 +31,6 @@ namespace DevExpress.XtraEditors
             TextRenderer.DrawText(g, toolTip, SmallFont, control.ClientRectangle, control.ForeColor,
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
         }
-
-        internal static ContentAlignment Align(ImageLocation location)
-        {
-            switch (location)
-            {
-                case ImageLocation.TopLeft: return ContentAlignment.TopLeft;
-                case ImageLocation.TopCenter: return ContentAlignment.TopCenter;
-                case ImageLocation.TopRight: return ContentAlignment.TopRight;
-                case ImageLocation.MiddleCenter: return ContentAlignment.MiddleCenter;
-                case ImageLocation.MiddleRight: return ContentAlignment.MiddleRight;
-                case ImageLocation.BottomLeft: return ContentAlignment.BottomLeft;
-                case ImageLocation.BottomCenter: return ContentAlignment.BottomCenter;
-                case ImageLocation.BottomRight: return ContentAlignment.BottomRight;
-                default: return ContentAlignment.MiddleLeft;
-            }
-        }
     }
 
     public class LabelControl : Label
@@ -76,8 +60,6 @@ namespace DevExpress.XtraEditors
         private void ApplyAppearance()
         {
             Look.Apply(this, Appearance);
-            Image = Appearance.GetImage();
-            ImageAlign = ContentAlignment.MiddleCenter;
             Invalidate();
         }
 
@@ -91,17 +73,9 @@ namespace DevExpress.XtraEditors
     /// <summary>Image settings of a SimpleButton.</summary>
     public class SimpleButtonImageOptions
     {
-        private readonly Action changed;
-        private Image image;
-        private int imageIndex = -1;
-        private ImageCollection imageList;
-        private ImageLocation location;
-        internal SimpleButtonImageOptions(Action changed) { this.changed = changed; }
-        public Image Image { get => image; set { image = value; changed(); } }
-        public int ImageIndex { get => imageIndex; set { imageIndex = value; changed(); } }
-        public ImageCollection ImageList { get => imageList; set { imageList = value; changed(); } }
-        public ImageLocation Location { get => location; set { location = value; changed(); } }
-        internal Image GetImage() => image ?? imageList?.GetImage(imageIndex);
+        public int ImageIndex { get; set; } = -1;
+        public ImageCollection ImageList { get; set; }
+        public ImageLocation Location { get; set; }
     }
 
     public class SimpleButton : Button
@@ -112,12 +86,11 @@ namespace DevExpress.XtraEditors
         public SimpleButton()
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-            ImageOptions = new SimpleButtonImageOptions(ApplyImage);
             Appearance.Changed += (s, e) => ApplyAppearance();
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public SimpleButtonImageOptions ImageOptions { get; }
+        public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         /// <summary>Default draws a standard button; every other style a flat one.</summary>
         public BorderStyles ButtonStyle { get => buttonStyle; set { buttonStyle = value; ApplyAppearance(); } }
         public string ToolTip { get => toolTip; set { toolTip = value; Look.Tips.SetToolTip(this, value); } }
@@ -132,13 +105,6 @@ namespace DevExpress.XtraEditors
             FlatStyle = buttonStyle == BorderStyles.Default ? FlatStyle.Standard : FlatStyle.Flat;
             if (Appearance.Options.UseBorderColor) FlatAppearance.BorderColor = Appearance.BorderColor;
             Invalidate();
-        }
-
-        private void ApplyImage()
-        {
-            Image = ImageOptions.GetImage();
-            ImageAlign = Look.Align(ImageOptions.Location);
-            TextImageRelation = ImageOptions.Location == ImageLocation.MiddleCenter ? TextImageRelation.Overlay : TextImageRelation.ImageBeforeText;
         }
 
         protected override void OnPaint(PaintEventArgs pevent)

@@ -17,8 +17,8 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum ImageLocation { Default, MiddleCenter }
+    public enum LabelAutoSizeMode { Default, None }
     public enum SplitFixedPanel { None, Panel1, Panel2 }
 
     /// <summary>What an editor's StyleController is set to (a LayoutControl here); it has no effect.</summary>
@@ -529,9 +529,9 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003, Default }
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Undo, Redo, OK, Plus, Minus, Delete, Clear, Search, Combo, DropDown }
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+    public enum BorderStyles { NoBorder, Simple, HotFlat, Default }
+    public enum ButtonPredefines { Glyph, Up, Down, Combo }
+    public enum TextEditStyles { Standard, DisableTextEditor }
 
     /// <summary>An editor's side button; the inner WinForms control draws its own buttons.</summary>
     public class EditorButton
@@ -602,7 +602,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+    public enum MaskType { None, RegEx }
 
     public class MaskProperties
     {

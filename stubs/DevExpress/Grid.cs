@@ -89,7 +89,7 @@ namespace DevExpress.XtraGrid
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ShowFilterPanelMode { Default, Never }
 
     public class BaseView : Component, ISupportInitialize
     {

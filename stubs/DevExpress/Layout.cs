@@ -15,7 +15,7 @@ using Padding = DevExpress.XtraLayout.Utils.Padding;
 
 namespace DevExpress.XtraLayout.Utils
 {
-    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+    public enum LayoutVisibility { Always, Never }
 
     /// <summary>Item padding; note the order of the constructor: left, right, top, bottom.</summary>
     public struct Padding
@@ -33,9 +33,9 @@ namespace DevExpress.XtraLayout.Utils
 
 namespace DevExpress.XtraLayout
 {
-    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
-    public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AlignWithChildren, AutoSize, CustomSize }
-    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
+    public enum SizeConstraintsType { Default, Custom }
+    public enum TextAlignModeGroup { UseParentOptions, AlignLocal }
+    public enum TextAlignModeItem { UseParentOptions, CustomSize }
 
     public class BaseLayoutItemOptionsToolTip
     {

@@ -18,12 +18,7 @@ namespace DevExpress.XtraTab
 {
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
-    public class TabPageChangedEventArgs : EventArgs
-    {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
-        public XtraTabPage Page { get; }
-    }
+    public class TabPageChangedEventArgs : EventArgs { }
 
     public class XtraTabPage : Panel
     {
@@ -107,12 +102,11 @@ namespace DevExpress.XtraTab
 
         private void SetSelected(XtraTabPage page)
         {
-            var previous = selected;
             selected = page;
             if (page != null) page.Bounds = DisplayRectangle;
             foreach (var p in TabPages) p.Visible = p == page;
             Invalidate();
-            if (page != null) SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, page));
+            if (page != null) SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs());
         }
 
         internal void OnPageAdded(XtraTabPage page)

@@ -9,10 +9,10 @@ using System.Drawing.Drawing2D;
 namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
-    public enum FormatType { None, Numeric, DateTime, Custom }
-    public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
-    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
+    public enum FormatType { None }
+    public enum HorzAlignment { Default }
+    public enum VertAlignment { Default, Center }
+    public enum ToolTipIconType { None, Hand, Information, Question, Warning }
 
     /// <summary>Only a parameter type; no rich tooltips are shown.</summary>
     public class SuperToolTip { }
@@ -53,8 +53,6 @@ namespace DevExpress.Utils
         public int ImageIndex { get => imageIndex; set { imageIndex = value; Options.UseImageIndex = true; } }
         public ImageCollection ImageList { get => imageList; set { imageList = value; Options.UseImageList = true; } }
         internal void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
-        /// <summary>The image picked by ImageList/ImageIndex, or null.</summary>
-        internal Image GetImage() => Options.UseImageList && Options.UseImageIndex ? imageList?.GetImage(imageIndex) : null;
     }
 
     /// <summary>Normal/hovered/pressed/disabled appearances of a bar or bar item.</summary>
@@ -66,55 +64,29 @@ namespace DevExpress.Utils
         public AppearanceObject Disabled { get; } = new AppearanceObject();
     }
 
-    /// <summary>A list of images. The designer's ImageStream cannot be decoded, so named slots
-    /// without an image hold a blank placeholder of ImageSize.</summary>
+    /// <summary>A list of images. The designer's ImageStream cannot be decoded, so it holds none and
+    /// the controls that name one of its images show none.</summary>
     public class ImageCollection : Component, ISupportInitialize
     {
-        private readonly HashSet<Image> placeholders = new HashSet<Image>();
-        public ImageCollection() { Images = new Images(this); }
-        public ImageCollection(IContainer container) : this() { container?.Add(this); }
+        public ImageCollection() { }
+        public ImageCollection(IContainer container) { container?.Add(this); }
         public Size ImageSize { get; set; } = new Size(16, 16);
         public ImageCollectionStreamer ImageStream { get; set; }
-        public Images Images { get; }
+        public Images Images { get; } = new Images();
         public void BeginInit() { }
         public void EndInit() { }
-        internal Image CreatePlaceholder()
-        {
-            var image = new Bitmap(Math.Max(1, ImageSize.Width), Math.Max(1, ImageSize.Height));
-            placeholders.Add(image);
-            return image;
-        }
-        /// <summary>The image at the index, or null when missing or only a placeholder.</summary>
-        internal Image GetImage(int index)
-        {
-            var image = index >= 0 && index < Images.Count ? Images[index] : null;
-            return image == null || placeholders.Contains(image) ? null : image;
-        }
     }
 
-    /// <summary>The images of an ImageCollection with their key names.</summary>
+    /// <summary>The key names the designer gives the images of an ImageCollection.</summary>
     public class Images
     {
-        private readonly ImageCollection owner;
-        private readonly List<Image> images = new List<Image>();
-        private readonly List<string> keys = new List<string>();
-        internal Images(ImageCollection owner) { this.owner = owner; }
-        public int Count => images.Count;
-        public Image this[int index] => images[index];
-        public Image this[string key] => keys.IndexOf(key) is int i && i >= 0 ? images[i] : null;
-        public void Add(Image image) => Add(image, "");
-        public void Add(Image image, string key) { images.Add(image); keys.Add(key); }
-        public void SetKeyName(int index, string name)
-        {
-            while (images.Count <= index) Add(owner.CreatePlaceholder(), "");
-            keys[index] = name;
-        }
+        public void SetKeyName(int index, string name) { }
     }
 }
 
 namespace DevExpress.Data
 {
-    public enum ColumnSortOrder { None, Ascending, Descending }
+    public enum ColumnSortOrder { None, Ascending }
 }
 
 namespace DevExpress.Data.Extensions
