@@ -69,7 +69,6 @@ namespace DevExpress.XtraGrid
                     Name = column.Name ?? column.FieldName,
                     DataPropertyName = column.FieldName,
                     HeaderText = column.Caption ?? column.FieldName,
-                    ReadOnly = !column.OptionsColumn.AllowEdit,
                     SortMode = DataGridViewColumnSortMode.NotSortable,
                 };
                 if (column.Width > 0) gridColumn.Width = column.Width;
@@ -149,7 +148,6 @@ namespace DevExpress.XtraGrid.Columns
     public class OptionsColumn
     {
         public DefaultBoolean AllowSort { get; set; }
-        public bool AllowEdit { get; set; } = true;
     }
 
     public class GridColumn
