@@ -151,11 +151,11 @@ namespace DevExpress.XtraEditors
             Box.ReadOnly = PropertiesCore.ReadOnly;
         }
 
-        /// <summary>A regular-expression mask is checked when the editor is left: a text that does not match is undone.</summary>
+        /// <summary>A regular-expression mask is checked when the editor is left: a text that does not match is undone; an empty text passes.</summary>
         private void CheckMask()
         {
             var mask = PropertiesCore.Mask;
-            if (mask.MaskType != MaskType.RegEx || string.IsNullOrEmpty(mask.EditMask)) return;
+            if (mask.MaskType != MaskType.RegEx || string.IsNullOrEmpty(mask.EditMask) || Box.Text.Length == 0) return;
             // The DevExpress mask syntax allows "\_", which .NET regular expressions reject.
             if (Regex.IsMatch(Box.Text, "^(?:" + mask.EditMask.Replace(@"\_", "_") + ")$")) return;
             if (mask.BeepOnError) System.Media.SystemSounds.Beep.Play();

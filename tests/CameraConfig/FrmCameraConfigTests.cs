@@ -90,17 +90,30 @@ namespace Tests.CameraWindow
         [Fact]
         public void AddedPageCopiesTheFirstAndConfigurationZeroCannotBeDeleted()
         {
-            Get<SpinEdit>(Views(0)[0], "spnedtGain").EditValue = 7;
+            // A typed gain keeps its fraction on the page, the camera and the copy.
+            Get<SpinEdit>(Views(0)[0], "spnedtGain").EditValue = 7.5m;
+            Assert.Equal(7.5, Views(0)[0].Camera.GetGain());
             ClickHeaderButton(ConfigTabs(0), "AddConfig", "TabPageContainer_CustomHeaderButtonClick");
 
             Assert.Equal(2, Views(0).Count);
             Assert.Equal(1, Views(0)[1].CameraConfig.Index);
-            Assert.Equal(7, Views(0)[1].CameraConfig.CameraParamInfo.Gain);
+            Assert.Equal(7.5, Views(0)[1].CameraConfig.CameraParamInfo.Gain);
+            Assert.Equal(7.5m, Get<SpinEdit>(Views(0)[1], "spnedtGain").Value);
             Assert.Same(Views(0)[0].Camera, Views(0)[1].Camera);
 
             ConfigTabs(0).SelectedTabPageIndex = 0;
             ClickHeaderButton(ConfigTabs(0), "DeleteConfig", "TabPageContainer_CustomHeaderButtonClick");
             Assert.Equal(2, ConfigTabs(0).TabPages.Count);
+        }
+
+        [Fact]
+        public void CancelWithoutPageChangesLeavesTheProjectAsItWas()
+        {
+            var exposure = ProjectManager.CurrentProject.GetImageProcessFlow(0).CameraConfigs[0].CameraParamInfo.ExposureInUs;
+            Get<SpinEdit>(Views(0)[0], "spnedtExposure").EditValue = 3333;
+            Get<SimpleButton>(_form, "btnCancel").PerformClick();
+
+            Assert.Equal(exposure, ProjectManager.CurrentProject.GetImageProcessFlow(0).CameraConfigs[0].CameraParamInfo.ExposureInUs);
         }
 
         [Fact]
@@ -119,12 +132,18 @@ namespace Tests.CameraWindow
         public void CameraChosenOnTheFirstPageReachesTheOtherPages()
         {
             ClickHeaderButton(ConfigTabs(0), "AddConfig", "TabPageContainer_CustomHeaderButtonClick");
+            var pixelFormat = Get<ComboBoxEdit>(Views(0)[0], "cmbPixelFormat");
+            pixelFormat.SelectedIndex = pixelFormat.Properties.Items.IndexOf("RGB8");
+            Assert.Equal("RGB8", Views(0)[1].CameraConfig.CameraParamInfo.PixelFormat);
+
+            // A new camera resets the format on the first page, and the other pages follow.
             var id = Get<ComboBoxEdit>(Views(0)[0], "cmbID");
             id.SelectedIndex = id.Properties.Items.IndexOf("cam2");
 
             Assert.Equal("cam2", Views(0)[0].Camera.Id);
             Assert.Same(Views(0)[0].Camera, Views(0)[1].Camera);
             Assert.Equal("cam2", Get<ComboBoxEdit>(Views(0)[1], "cmbID").Text);
+            Assert.Equal("Mono8", Views(0)[1].CameraConfig.CameraParamInfo.PixelFormat);
         }
 
         [Fact]

@@ -31,6 +31,7 @@ using SysaLix.EVSLib.Settings;
 using SysaLix.Log;
 using SysaLix.PluginCore;
 using SysaLix.PluginCore.Plugin;
+using SysaLix.PluginCore.Json;
 using Newtonsoft.Json;
 using SeatBeltAppearanceInspectionSystem.Properties;
 using System;
@@ -522,9 +523,9 @@ namespace SysaLix.EasyVisionSystem
 
         private void BtnCancel_Click(object sender, EventArgs e)
         {
-            // Cancel still saves when a repeat-capture page was added or deleted in this session.
-            // Other unsaved edits are dropped. Escape also ends up here, because this button is
-            // the form's CancelButton.
+            // Cancel still saves every page when a repeat-capture page was added or deleted in this
+            // session. Otherwise the pages' copies are dropped with their edits. Escape also ends up
+            // here, because this button is the form's CancelButton.
             if (_isModifyConfig) SaveCameraConfig();
             _isModifyConfig = false;
 
@@ -707,6 +708,8 @@ namespace SysaLix.EasyVisionSystem
             ICamera camera = imageProcessFlow.Camera;
             ICameraConfig cameraConfig = null;
             imageProcessFlow.CameraConfigs.TryGetValue(configIndex, out cameraConfig);
+            // The page edits a copy; SaveCameraConfig puts it into the project's flow.
+            cameraConfig = cameraConfig.SerializingClone();
             //注:要在添加控件之前设置一些属性,否则会出现卡死情况
             CameraSettingView ucCameraSetting = new CameraSettingView
             {

@@ -154,16 +154,14 @@ namespace SysaLix.EasyVisionSystem.UserControls
         private void cmbID_SelectedIndexChanged(object sender, EventArgs e)
         {
             int time1 = Environment.TickCount;
-            if (cmbID.SelectedIndex >= 0)
-            {
-                UpdateCameraBase();
-                OnCameraBaseInfoChangedHandler();
-            }
+            if (cmbID.SelectedIndex >= 0) UpdateCameraBase();
             cmbPixelFormat.Properties.Items.Clear();
             cmbPixelFormat.SelectedIndex = -1;
             cmbPixelFormat.Properties.Items.AddRange(Camera.GetSupportedPixelFormats());
             //没有加载模型信息前，不要触发Model控件事件
             if (_initialized) cmbPixelFormat.SelectedIndex = cmbPixelFormat.Properties.Items.Count > 0 ? 0 : -1;
+            // The other pages take the camera and its reset pixel format together.
+            if (cmbID.SelectedIndex >= 0) OnCameraBaseInfoChangedHandler();
             LoggerHelper.Debug($"CCD{CcdIndex}-{CameraConfig.Index} cmbID_SelectedIndexChanged Trigger To InitCamera And GetSupportedPixelFormat Finished,{Environment.TickCount - time1}ms");
             UpdateCameraParams(CameraConfig);
         }
@@ -177,6 +175,7 @@ namespace SysaLix.EasyVisionSystem.UserControls
             Camera.Stop();
             Camera.SetPixelFormat(CameraConfig.CameraParamInfo.PixelFormat);
             Camera.Start();
+            OnCameraBaseInfoChangedHandler();
             LoggerHelper.Debug($"CCD{CcdIndex}-{CameraConfig.Index} cmbPixelFormat_SelectedIndexChanged Trigger To SetPixelFormat Finished,{Environment.TickCount - time1}ms");
         }
 
@@ -206,7 +205,8 @@ namespace SysaLix.EasyVisionSystem.UserControls
 
         private void trackBarGain_EditValueChanged(object sender, EventArgs e)
         {
-            spnedtGain.Value = trackBarGain.Value;
+            // The number keeps a typed fraction: it is written only when its whole part differs.
+            if ((int)spnedtGain.Value != trackBarGain.Value) spnedtGain.Value = trackBarGain.Value;
         }
 
         private void spnedtGain_EditValueChanged(object sender, EventArgs e)
@@ -214,7 +214,7 @@ namespace SysaLix.EasyVisionSystem.UserControls
             int time1 = Environment.TickCount;
             UpdateCameraBase();
             // The slider is kept in step with the value that UpdateCameraBase stored in the
-            // configuration. Any fractional part of the gain is cut off by the int cast.
+            // configuration. It shows only the whole part of the gain.
             trackBarGain.Value = (int)CameraConfig.CameraParamInfo.Gain;
             Camera.SetGain(CameraConfig.CameraParamInfo.Gain);
             LoggerHelper.Debug($"CCD{CcdIndex}-{CameraConfig.Index} spnedtGain_EditValueChanged Trigger To SetGain Finished,{Environment.TickCount - time1}ms");

@@ -284,6 +284,7 @@ namespace SysaLix.EasyVisionSystem.UserControls
             }
 
             trackBarGain.Value = (int)CameraConfig.CameraParamInfo.Gain;
+            spnedtGain.Value = (decimal)CameraConfig.CameraParamInfo.Gain;
             spnedtGamma.Value = (decimal)CameraConfig.CameraParamInfo.Gamma[0];
             trackBarDelay.Value = CameraConfig.TriggerInfo.TriggerDelayInUs;
 
