@@ -53,11 +53,17 @@ namespace SeatBeltAppearanceInspectionSystem
             Application.Run(frmMain);
         }
 
+        private static bool _exited;
+
         /// <summary>
         /// 执行卸载，资源释放操作
         /// </summary>
         private static void OnApplicationExit()
         {
+            // The error handlers and the ApplicationExit event both come here; only the first
+            // call cleans up.
+            if (_exited) return;
+            _exited = true;
             // TimeEndPeriod(1) must match a TimeBeginPeriod(1) call.
             NativeMethod.TimeEndPeriod(1);
             // Devices are released before detection, image saving, messaging and output are torn
@@ -84,8 +90,8 @@ namespace SeatBeltAppearanceInspectionSystem
             {
                 XtraMessageBox.Show($"错误日志已保存到桌面，文件名为{filePath}，请把它发送给软件开发商，便于修复错误");
             }
-            // This runs the cleanup directly, and the ApplicationExit handler can run it again
-            // later, so every Uninit and Dispose here may be called twice.
+            // This runs the cleanup directly; the ApplicationExit handler may come later and then
+            // finds it done.
             OnApplicationExit();
             Application.ExitThread();
         }

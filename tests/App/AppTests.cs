@@ -1,5 +1,6 @@
 using SeatBeltAppearanceInspectionSystem.App.Config;
 using SeatBeltAppearanceInspectionSystem.App.Core;
+using SeatBeltAppearanceInspectionSystem.App.Fetch;
 using SeatBeltAppearanceInspectionSystem.App.Inspect;
 using SeatBeltAppearanceInspectionSystem.App.Log;
 using SeatBeltAppearanceInspectionSystem.App.Utils;
@@ -17,6 +18,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
@@ -63,6 +65,39 @@ namespace Tests.App
                 if (flaw) g.FillRectangle(Brushes.Black, 50, 40, 10, 10);
             }
             return bmp;
+        }
+    }
+
+    /// <summary>
+    /// Swallows the console; a worker writing a line that starts with the marker waits there for
+    /// a pass, so the workers still running can be counted.
+    /// </summary>
+    internal sealed class ConsoleGate : TextWriter
+    {
+        private readonly TextWriter _out = Console.Out;
+        private readonly string _marker;
+        private readonly SemaphoreSlim _passes = new SemaphoreSlim(0);
+
+        public ConsoleGate(string marker)
+        {
+            _marker = marker;
+            ThreadPool.SetMinThreads(64, 64);
+            Console.SetOut(this);
+        }
+
+        public override Encoding Encoding => Encoding.UTF8;
+
+        public override void WriteLine(string value)
+        {
+            if (value != null && value.StartsWith(_marker)) _passes.Wait();
+        }
+
+        public void Pass(int count) => _passes.Release(count);
+
+        protected override void Dispose(bool disposing)
+        {
+            Console.SetOut(_out);
+            _passes.Release(1000);
         }
     }
 
@@ -134,10 +169,70 @@ namespace Tests.App
             context.Inspect();
             context.StopInspect();
             var queued = NgImageProcessor.Instance.NgImages.Count;
-            context.Inspect(new FetchedImageInfo { CameraIndex = 0, ImageIndex = 999999, OriginalBitmap = Line.Belt(false) }, 0);
+            var frame = new FetchedImageInfo { CameraIndex = 0, ImageIndex = 999999, OriginalBitmap = Line.Belt(false) };
+            context.Inspect(frame, 0);
             Assert.Equal(queued, NgImageProcessor.Instance.NgImages.Count);
+            // The inspected frame is released.
+            Assert.Throws<ArgumentException>(() => frame.OriginalBitmap.Width);
             var images = Path.Combine(Line.Dir, "data", "Images", project.Name);
             Assert.Empty(Directory.Exists(images) ? Directory.GetFiles(images, "999999#*", SearchOption.AllDirectories) : new string[0]);
+        }
+
+        [Fact]
+        public void CameraWithoutFlowStartsAndSkipsItsFrames()
+        {
+            Line.Use();
+            var context = new InspectContext(5);
+            new FetchImageService(5, new InspectService(context));
+            var received = new List<MessageEventArgs>();
+            EventHandler<MessageEventArgs> handler = (s, e) => received.Add(e);
+            LoggerHelper.Instance.Message += handler;
+            try
+            {
+                context.Inspect();
+                context.Inspect(new FetchedImageInfo { CameraIndex = 5, ImageIndex = 1, OriginalBitmap = Line.Belt(true) }, 0);
+            }
+            finally
+            {
+                context.StopInspect();
+                LoggerHelper.Instance.Message -= handler;
+            }
+            Assert.Contains(received, x => x.Message.Contains("未配置算法流程"));
+        }
+
+        [Fact]
+        public void RestartLeavesOneSetOfWorkersAndOneCaptureLoop()
+        {
+            Line.Use();
+            var context = new InspectContext(0);
+            using (var gate = new ConsoleGate("---取出"))
+            {
+                context.Inspect();
+                context.StopInspect();
+                context.Inspect();
+                Thread.Sleep(500);
+                for (var i = 0; i < 30; i++) context.AddImageInfo(new FetchedImageInfo { CameraIndex = 0, ImageIndex = 800000 + i, OriginalBitmap = Line.Belt(false) });
+                // Each running worker takes one frame and waits at the gate.
+                Thread.Sleep(500);
+                Assert.Equal(20, context.FetchedImageInfos.Count);
+                context.StopInspect();
+            }
+
+            var fetch = new FetchImageService(0, new InspectService(context));
+            using (var gate = new ConsoleGate("拿到图像"))
+            {
+                fetch.StartFetch();
+                Assert.True(SpinWait.SpinUntil(() => context.FetchedImageInfos.Count == 1, 5000));
+                fetch.StopFetch();
+                fetch.StartFetch();
+                Assert.True(SpinWait.SpinUntil(() => context.FetchedImageInfos.Count == 2, 5000));
+                // Both loops go on from the gate; only the loop of the new start fetches again.
+                gate.Pass(2);
+                Thread.Sleep(500);
+                fetch.StopFetch();
+                Assert.Equal(3, context.FetchedImageInfos.Count);
+            }
+            context.StopInspect();
         }
 
         [Fact]

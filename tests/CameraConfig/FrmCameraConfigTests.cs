@@ -93,6 +93,11 @@ namespace Tests.CameraWindow
             // A typed gain keeps its fraction on the page, the camera and the copy.
             Get<SpinEdit>(Views(0)[0], "spnedtGain").EditValue = 7.5m;
             Assert.Equal(7.5, Views(0)[0].Camera.GetGain());
+            // So does a gamma of two decimals; the slider, in tenths, shows the nearest position.
+            Get<SpinEdit>(Views(0)[0], "spnedtGamma").EditValue = 1.25m;
+            Assert.Equal(1.25, Views(0)[0].Camera.GetGamma());
+            var gamma = Get<TrackBarControl>(Views(0)[0], "trackBarGamma");
+            Assert.Equal((1, 40, 13), (gamma.Properties.Minimum, gamma.Properties.Maximum, gamma.Value));
             ClickHeaderButton(ConfigTabs(0), "AddConfig", "TabPageContainer_CustomHeaderButtonClick");
 
             Assert.Equal(2, Views(0).Count);
@@ -144,6 +149,26 @@ namespace Tests.CameraWindow
             Assert.Same(Views(0)[0].Camera, Views(0)[1].Camera);
             Assert.Equal("cam2", Get<ComboBoxEdit>(Views(0)[1], "cmbID").Text);
             Assert.Equal("Mono8", Views(0)[1].CameraConfig.CameraParamInfo.PixelFormat);
+        }
+
+        [Fact]
+        public void LoadedGrayImageKeepsItsGrays()
+        {
+            var file = Path.Combine(_dir, "gray.png");
+            using (var gray = new Bitmap(4, 2, PixelFormat.Format8bppIndexed))
+            {
+                var palette = gray.Palette;
+                for (var i = 0; i < 256; i++) palette.Entries[i] = Color.FromArgb(i, i, i);
+                gray.Palette = palette;
+                var data = gray.LockBits(new Rectangle(0, 0, 4, 2), ImageLockMode.WriteOnly, gray.PixelFormat);
+                System.Runtime.InteropServices.Marshal.Copy(Enumerable.Repeat((byte)200, data.Stride * 2).ToArray(), 0, data.Scan0, data.Stride * 2);
+                gray.UnlockBits(data);
+                gray.Save(file, ImageFormat.Png);
+            }
+            using (var loaded = _form.LoadBitmap(file))
+            {
+                Assert.Equal(Color.FromArgb(200, 200, 200).ToArgb(), loaded.GetPixel(3, 1).ToArgb());
+            }
         }
 
         [Fact]

@@ -153,6 +153,30 @@ namespace Tests.Framework
             }
         }
 
+        private class NoContainerForm : Form, IComponentForm
+        {
+            public readonly DevExpress.XtraEditors.SimpleButton Button = new DevExpress.XtraEditors.SimpleButton();
+
+            public NoContainerForm()
+            {
+                Controls.Add(Button);
+            }
+
+            public System.ComponentModel.IContainer GetContainer() => null;
+        }
+
+        [Fact]
+        public void FontChangeReachesAFormWithoutComponentContainer()
+        {
+            using (var form = new NoContainerForm())
+            using (var font = new Font(FontFamily.GenericSansSerif, 15f))
+            {
+                form.Show();
+                LanguageFormProvider.ChangeFormFont(font);
+                Assert.Same(font, form.Button.Font);
+            }
+        }
+
         [Fact]
         public void CanvasFitsAndZoomsToTheExpectedScale()
         {

@@ -192,13 +192,15 @@ namespace SeatBeltAppearanceInspectionSystem.UserControls
                     BeginInvoke(new Action(() =>
                     {
                         // The list is checked once per second on the UI thread. Once it holds more
-                        // than 100 entries, they are all disposed and the list is emptied.
+                        // than 100 entries, they are all disposed and the list is emptied; the main
+                        // list holds the same objects, so it lets go of them as well.
                         if (_listIndicate.Count > 100)
                         {
                             foreach (var item in _listIndicate)
                             {
                                 item?.Dispose();
                             }
+                            _list.RemoveAll(_listIndicate.Contains);
                             _listIndicate.Clear();
                         }
                     }));
@@ -261,10 +263,10 @@ namespace SeatBeltAppearanceInspectionSystem.UserControls
                 // Split always returns at least one element, so [0] exists even for empty text.
                 // Only the first id picks the folder.
                 string[] algTool = lblAlgorithmToolsId.Text.Split('/');
-                // The date folder is today's date, not the NG time, so only images saved under
-                // today's folder are found.
+                // The date folder is the day of the NG time (yyyyMMddHHmmssfff), where the image
+                // was saved.
                 string fileName =Path.Combine(AppSetting.Instance.BaseDir4Image2Save, "Images", ProjectManager. CurrentProject.Name,
-                                                       $"{ Convert.ToInt32(lblCameraIndex.Text) - 1}", $"{DateTime.Now:yyyyMMdd}",
+                                                       $"{ Convert.ToInt32(lblCameraIndex.Text) - 1}", string.Concat(lblNgTime.Text.Take(8)),
                                                       algTool[0], imageName);
                
                 if (File.Exists(fileName))
@@ -272,6 +274,9 @@ namespace SeatBeltAppearanceInspectionSystem.UserControls
                     PictureBox display = new PictureBox() { SizeMode = PictureBoxSizeMode.AutoSize, Image = Image.FromFile(fileName), Location = new Point(0, 0) };
                     Form form = new Form() {  ClientSize = display.Image.Size,  StartPosition= FormStartPosition.CenterParent, Text=imageName, Controls = { display } };
                     form.ShowDialog();
+                    // The file stays locked until its image is released.
+                    form.Dispose();
+                    display.Image.Dispose();
                 }
                 else
                 {

@@ -176,7 +176,10 @@ namespace SysaLix.EasyVisionSystem
             // Rebuilds everything from the project's current flows. Both dictionaries are
             // cleared so the keys can be added again.
             xtraTabControlCCD.SuspendLayout();
+            // The old pages, with their tab controls and setting views, are disposed once removed.
+            var oldPages = xtraTabControlCCD.TabPages.ToArray();
             xtraTabControlCCD.TabPages.Clear();
+            foreach (var page in oldPages) page.Dispose();
             _imageProcessFlows.Clear();
             _ccdConfigDictionary.Clear();
 
@@ -868,11 +871,13 @@ namespace SysaLix.EasyVisionSystem
             // The pixels are copied into a new bitmap, so the file stream and the decoded bitmap
             // can both be released. A GDI+ bitmap built from a stream needs that stream for its
             // whole lifetime.
-            using (FileStream fs = new FileStream(filename, FileMode.Open))
+            using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read))
             {
                 using (Bitmap myBitmap = new Bitmap(fs))
                 {
                     Bitmap result = new Bitmap(myBitmap.Width, myBitmap.Height, myBitmap.PixelFormat);
+                    // An indexed image, such as an 8-bit grayscale one, keeps its own palette.
+                    if ((myBitmap.PixelFormat & PixelFormat.Indexed) != 0) result.Palette = myBitmap.Palette;
                     BitmapData r1 = myBitmap.LockBits(new Rectangle(Point.Empty, myBitmap.Size), ImageLockMode.ReadOnly, myBitmap.PixelFormat);
                     BitmapData r2 = result.LockBits(new Rectangle(Point.Empty, result.Size), ImageLockMode.ReadWrite, result.PixelFormat);
                     // Both bitmaps share size and pixel format, so their strides match. The copy
@@ -929,18 +934,18 @@ namespace SysaLix.EasyVisionSystem
         /// </summary>
         private void StartCapture()
         {
-            // Each start gets a new token source. The loop rereads the field, so StopCapture
-            // setting it to null also ends the loop.
-            _cancellationTokenSource = new CancellationTokenSource();
+            // Each start gets a new token source, and the loop keeps its own: StopCapture cancels
+            // it before setting the field to null.
+            var cancellationTokenSource = _cancellationTokenSource = new CancellationTokenSource();
             _isContinueCapture = true;
             Task.Run(() =>
             {
-                while (_cancellationTokenSource != null && !_cancellationTokenSource.IsCancellationRequested)
+                while (!cancellationTokenSource.IsCancellationRequested)
                 {
                     // Invoke needs a live handle, so the loop exits once the form is disposed or
                     // its handle is gone.
                     if (IsDisposed || !IsHandleCreated) return;
-                    if (_cancellationTokenSource.IsCancellationRequested) return;
+                    if (cancellationTokenSource.IsCancellationRequested) return;
                     try
                     {
                         // FetchImage runs synchronously on the UI thread. Frames come no faster
@@ -955,7 +960,7 @@ namespace SysaLix.EasyVisionSystem
                     Thread.Sleep(50);
                 }
                 Debug.WriteLine("连续取图线程结束!");
-            }, _cancellationTokenSource.Token);
+            }, cancellationTokenSource.Token);
         }
 
         /// <summary>

@@ -22,15 +22,16 @@ namespace SeatBeltAppearanceInspectionSystem.App.Fetch
 
         /// <summary>
         /// Camera, first camera config and flow for this index are read once from the current
-        /// project here, so the project must be loaded before construction.
+        /// project here, so the project must be loaded before construction. A camera without a flow
+        /// gets none of them, and its captures fail.
         /// </summary>
         public FetchImageService(int ccdIndex, InspectService inspectService) 
         {
             CameraIndex = ccdIndex;
             InspectService = inspectService;
             _imageflowConfig = ProjectManager.CurrentProject.GetImageProcessFlow(ccdIndex);
-            _currentCamera = _imageflowConfig.Camera;
-            _currentCameraConfig = _imageflowConfig.CameraConfigs[0];
+            _currentCamera = _imageflowConfig?.Camera;
+            _currentCameraConfig = _imageflowConfig?.CameraConfigs[0];
             _fetchSingleImageParam = new FetchSingleImageParam(CameraIndex, 0, false, true);
         }
         ImageProcessFlowConfig _imageflowConfig;
@@ -52,16 +53,17 @@ namespace SeatBeltAppearanceInspectionSystem.App.Fetch
         public long MaxImageIndex { get; set; }
 
         /// <summary>
-        /// The capture loop runs on a pool thread until StopFetch cancels the token; each pass
-        /// fetches one image, hands it on, then sleeps 10 ms.
+        /// The capture loop runs on a pool thread until StopFetch, or a later start, cancels the
+        /// token of its own start; each pass fetches one image, hands it on, then sleeps 10 ms.
         /// </summary>
         public void StartFetch()
         {
-            _stopToken = new CancellationTokenSource();
+            _stopToken?.Cancel();
+            var stopToken = _stopToken = new CancellationTokenSource();
             IsStartFetch = true;
             Task.Run(() =>
             {
-                while (!_stopToken.IsCancellationRequested)
+                while (!stopToken.IsCancellationRequested)
                 {
                     FetchedImageInfo imageInfo = FetchImage();
                     OnFetchedImage(imageInfo);

@@ -130,7 +130,10 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
             var wathFetch1 = new Stopwatch();
             wathFetch1.Start();
             Console.WriteLine($"相机{CamreaIndex}-时间戳{DateTime.Now}已开启");
-            _stopToken = new CancellationTokenSource();
+            // The workers of an earlier start are stopped too, and each worker keeps the token of its
+            // own start, so a later start never keeps them running.
+            _stopToken?.Cancel();
+            var stopToken = _stopToken = new CancellationTokenSource();
             // Frames left from an earlier run are dropped so that the new run starts from an empty
             // queue.
             ClearData();
@@ -139,7 +142,7 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
                 int threadIndex = i;
                 // Each worker gets its own clone of the algorithm tools, so the threads never
                 // share tool state while running.
-                _cloneAlgorithmTools[i] = _processFlow.CloneAlgorithmTools();
+                _cloneAlgorithmTools[i] = _processFlow?.CloneAlgorithmTools();
                 var watchInspect0 = new Stopwatch();
                 watchInspect0.Start();
                 Task.Run(() =>
@@ -147,7 +150,7 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
                     Console.WriteLine($"相机{CamreaIndex}-检测线程{threadIndex}已开启,耗时：{watchInspect0.ElapsedMilliseconds}");
                     // Each worker polls the queue every 5 ms until the token is cancelled. A frame
                     // already being inspected still runs to the end.
-                    while (!_stopToken.IsCancellationRequested)
+                    while (!stopToken.IsCancellationRequested)
                     {
                         if (FetchedImageInfos.Count > 0)
                         {
@@ -212,6 +215,7 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
             {
                 Console.WriteLine($"相机{CamreaIndex + 1}-未配置算法");
                 bitmap?.Dispose();
+                fetchedImageInfo.Dispose();
                 return;
             }
             var lengthPerPixel = 1f;
@@ -279,6 +283,8 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
                 NgImageProcessor.Instance.NgImageResults.TryAdd($"{fetchedImageInfo.CameraIndex}-{ind}-",resultItemInfo);
             }
             Console.WriteLine(isNg);
+            // The result keeps its own copy of the image, so the frame is released here.
+            fetchedImageInfo.Dispose();
         }
         /// <summary>
         /// 保存图片
@@ -289,9 +295,9 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
             {
                 //通用上下文
                 string ImageSaveDir = AppSetting.Instance.BaseDir4Image2Save;
-                // The folder is grouped by project, camera, day and failing tool id, so an image
-                // with two failing tools is saved in two folders.
-                var dirpath = Path.Combine(ImageSaveDir, "Images", ProjectManager.CurrentProject.Name, $"{fetchedImageInfo.CameraIndex}", $"{DateTime.Now:yyyyMMdd}", algorithmsToolId);
+                // The folder is grouped by project, camera, day of the NG time and failing tool id,
+                // so an image with two failing tools is saved in two folders.
+                var dirpath = Path.Combine(ImageSaveDir, "Images", ProjectManager.CurrentProject.Name, $"{fetchedImageInfo.CameraIndex}", fetchedImageInfo.NgDateTime.Substring(0, 8), algorithmsToolId);
                 if (!Directory.Exists(dirpath))
                 {
                     Directory.CreateDirectory(dirpath);

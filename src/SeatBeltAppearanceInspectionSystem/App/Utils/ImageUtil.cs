@@ -35,6 +35,7 @@ namespace SeatBeltAppearanceInspectionSystem.App.Utils
             EncoderParameters myEncoderParameters = new EncoderParameters(1);
             myEncoderParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, quality);
             bmp.Save(filename, myImageCodecInfo, myEncoderParameters);
+            myEncoderParameters.Dispose();
         }
 
         /// <summary>
@@ -57,6 +58,7 @@ namespace SeatBeltAppearanceInspectionSystem.App.Utils
                 EncoderParameters myEncoderParameters = new EncoderParameters(1);
                 myEncoderParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, quality);
                 bmp.Save(filename, myImageCodecInfo, myEncoderParameters);
+                myEncoderParameters.Dispose();
             }
             else if (format.ToLower().Equals("bmp"))
                 bmp.Save(filename, ImageFormat.Bmp);

@@ -152,8 +152,9 @@ namespace SysaLix.ApplicationFramework.Forms
 
         private static void ChangeFont4FormComponents(IComponentForm form, Font font)
         {
-            // Unlike LoadFormResource, there is no null check on GetContainer() here; a form
-            // returning null throws at this line.
+            // As in LoadFormResource, a form without a component container has no bar managers
+            // or popup menus to change.
+            if (form.GetContainer() == null) return;
             foreach (var item in form.GetContainer().Components)
             {
                 if (item is BarManager barManager)

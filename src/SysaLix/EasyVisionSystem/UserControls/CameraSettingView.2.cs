@@ -223,7 +223,8 @@ namespace SysaLix.EasyVisionSystem.UserControls
         private void trackBarGamma_EditValueChanged(object sender, EventArgs e)
         {
             // The gamma slider works in tenths, so a slider position of 15 means a gamma of 1.5.
-            spnedtGamma.Value = ((decimal)trackBarGamma.Value / 10);
+            // The number keeps a typed 1.25: it is written only when it rounds to another position.
+            if (((double)spnedtGamma.Value * 10).ParseInt() != trackBarGamma.Value) spnedtGamma.Value = ((decimal)trackBarGamma.Value / 10);
         }
 
         private void spnedtGamma_EditValueChanged(object sender, EventArgs e)
