@@ -274,9 +274,10 @@ namespace SeatBeltAppearanceInspectionSystem.UserControls
                     PictureBox display = new PictureBox() { SizeMode = PictureBoxSizeMode.AutoSize, Image = Image.FromFile(fileName), Location = new Point(0, 0) };
                     Form form = new Form() {  ClientSize = display.Image.Size,  StartPosition= FormStartPosition.CenterParent, Text=imageName, Controls = { display } };
                     form.ShowDialog();
-                    // The file stays locked until its image is released.
-                    form.Dispose();
+                    // The file stays locked until its image is released; the image goes before the
+                    // form, whose picture box lets go of it when disposed.
                     display.Image.Dispose();
+                    form.Dispose();
                 }
                 else
                 {

@@ -442,7 +442,7 @@ namespace SysaLix.EasyVisionSystem.UserControls
             spnedtGamma.Properties.AutoHeight = false;
             spnedtGamma.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             spnedtGamma.Properties.IsFloatValue = true;
-            spnedtGamma.Properties.Mask.EditMask = "f1";
+            spnedtGamma.Properties.Mask.EditMask = "f2";
             spnedtGamma.Properties.MaxValue = new decimal(new int[] { 4, 0, 0, 0 });
             spnedtGamma.Properties.MinValue = new decimal(new int[] { 1, 0, 0, 65536 });
             spnedtGamma.Size = new System.Drawing.Size(136, 28);
