@@ -156,7 +156,7 @@ namespace Tests.App
             Assert.True(frameAtRefresh >= result.ImageIndex + SettingManager.DeviceSetting.ShouldStopIndex[result.CameraIndex] - SettingManager.DeviceSetting.StopCompensation);
             var roi = Assert.Single(result.OutputRoiDatas);
             Assert.Equal(new RectangleF(50, 40, 10, 10), new RectangleF(roi.Location.X - roi.Width / 2, roi.Location.Y - roi.Height / 2, roi.Width, roi.Height));
-            var saved = Path.Combine(Line.Dir, "data", "Images", project.Name, $"{result.CameraIndex}", $"{DateTime.Now:yyyyMMdd}", result.AlgorithmToolsId[0], $"{result.ImageIndex}#CCD{result.CameraIndex}-{result.NgDateTime}.png");
+            var saved = Path.Combine(Line.Dir, "data", "Images", project.Name, $"{result.CameraIndex}", result.NgDateTime.Substring(0, 8), result.AlgorithmToolsId[0], $"{result.ImageIndex}#CCD{result.CameraIndex}-{result.NgDateTime}.png");
             Assert.True(File.Exists(saved), saved);
             Assert.Contains($",{result.AlgorithmToolsId[0]},", File.ReadAllText(Path.Combine(Line.Dir, "data", "Images", project.Name, $"Summary-{DateTime.Now:yyyyMMdd}.csv")));
         }
