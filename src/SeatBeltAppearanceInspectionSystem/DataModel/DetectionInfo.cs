@@ -13,7 +13,7 @@ namespace SeatBeltAppearanceInspectionSystem.DataModel
 
         public int CameraIndex { get; set; }
 
-        public long NgImageInedx { get; set; }
+        public long NgImageIndex { get; set; }
 
         public List<string> AlgorithmToolsID { get; set; } = new List<string>();
 

@@ -62,16 +62,16 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
         /// Reads this camera's flow from the current project and sets aside one slot of tool clones
         /// per worker thread.
         /// </summary>
-        public InspectContext(int camreaIndex)
+        public InspectContext(int cameraIndex)
         {
-            CamreaIndex = camreaIndex;
-            _processFlow = ProjectManager.CurrentProject.GetImageProcessFlow(camreaIndex);
+            CameraIndex = cameraIndex;
+            _processFlow = ProjectManager.CurrentProject.GetImageProcessFlow(cameraIndex);
             _cloneAlgorithmTools = new List<IAlgorithmTool>[_maxThreads];
         }
         /// <summary>
         /// 当前所属的相机
         /// </summary>
-        public int CamreaIndex { get; set; }
+        public int CameraIndex { get; set; }
         private List<EventSubscribeResponse> _eventSubcribes = new List<EventSubscribeResponse>();
         /// <summary>
         /// 处理流程配置
@@ -127,9 +127,7 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
         /// </summary>
         public void Inspect()
         {
-            var wathFetch1 = new Stopwatch();
-            wathFetch1.Start();
-            Console.WriteLine($"相机{CamreaIndex}-时间戳{DateTime.Now}已开启");
+            Console.WriteLine($"相机{CameraIndex}-时间戳{DateTime.Now}已开启");
             // The workers of an earlier start are stopped too, and each worker keeps the token of its
             // own start, so a later start never keeps them running.
             _stopToken?.Cancel();
@@ -143,11 +141,11 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
                 // Each worker gets its own clone of the algorithm tools, so the threads never
                 // share tool state while running.
                 _cloneAlgorithmTools[i] = _processFlow?.CloneAlgorithmTools();
-                var watchInspect0 = new Stopwatch();
-                watchInspect0.Start();
+                var watchInspect = new Stopwatch();
+                watchInspect.Start();
                 Task.Run(() =>
                 {
-                    Console.WriteLine($"相机{CamreaIndex}-检测线程{threadIndex}已开启,耗时：{watchInspect0.ElapsedMilliseconds}");
+                    Console.WriteLine($"相机{CameraIndex}-检测线程{threadIndex}已开启,耗时：{watchInspect.ElapsedMilliseconds}");
                     // Each worker polls the queue every 5 ms until the token is cancelled. A frame
                     // already being inspected still runs to the end.
                     while (!stopToken.IsCancellationRequested)
@@ -156,11 +154,10 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
                         {
                             // TryDequeue can fail even after Count was positive, because another
                             // worker may take the item first.
-                            var _fetchedImageInfo = FetchedImageInfos.TryDequeue(out FetchedImageInfo fetchedImageInfo) ? fetchedImageInfo : null;
-                            if (_fetchedImageInfo != null)
+                            if (FetchedImageInfos.TryDequeue(out FetchedImageInfo fetchedImageInfo) && fetchedImageInfo != null)
                             {
-                                Console.WriteLine($"---取出{_fetchedImageInfo.CameraIndex}");
-                                Inspect(_fetchedImageInfo, threadIndex);
+                                Console.WriteLine($"---取出{fetchedImageInfo.CameraIndex}");
+                                Inspect(fetchedImageInfo, threadIndex);
                                 // Statistics always report the max image index of fetch service 0,
                                 // whichever camera the frame came from.
                                 EventNotificationCenter.Publish(new Statistics() { NgCount = _ngCount, Total = _total, MarkCount = NgImageProcessor.Instance._markCount, 
@@ -181,11 +178,11 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
         {
             if (AppSetting.Instance.ProjectSetting.SaveRawImage)
             {
-                var _watchSaveImageOriginal = new Stopwatch();
-                _watchSaveImageOriginal.Start();
+                var watchSaveImageOriginal = new Stopwatch();
+                watchSaveImageOriginal.Start();
                 //通用上下文
-                string ImageSaveDir = AppSetting.Instance.BaseDir4Image2Save;
-                var dirpath = Path.Combine(ImageSaveDir, "SaveImage", "Original", $"{fetchedImageInfo.CameraIndex}", $"{DateTime.Now:yyyyMMdd}");
+                string imageSaveDir = AppSetting.Instance.BaseDir4Image2Save;
+                var dirpath = Path.Combine(imageSaveDir, "SaveImage", "Original", $"{fetchedImageInfo.CameraIndex}", $"{DateTime.Now:yyyyMMdd}");
                 if (!Directory.Exists(dirpath))
                 {
                     Directory.CreateDirectory(dirpath);
@@ -196,11 +193,11 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
                 var original = (Bitmap)fetchedImageInfo.OriginalBitmap.Clone();
                 _imageUtil.SaveImage(original, filename, AppSetting.Instance.ProjectSetting.SaveRawImageFormat, 80);
                 original?.Dispose();
-                Console.WriteLine($"保存图片-{fetchedImageInfo.CameraIndex}，耗时:{_watchSaveImageOriginal.ElapsedMilliseconds}");
+                Console.WriteLine($"保存图片-{fetchedImageInfo.CameraIndex}，耗时:{watchSaveImageOriginal.ElapsedMilliseconds}");
             }
             if (_processFlow == null)
             {
-                LoggerHelper.Instance.OnMessage(new MessageEventArgs($"相机{CamreaIndex}未检测，原因未配置算法流程！", Log.MessageLevel.Info));
+                LoggerHelper.Instance.OnMessage(new MessageEventArgs($"相机{CameraIndex}未检测，原因未配置算法流程！", Log.MessageLevel.Info));
                 fetchedImageInfo?.Dispose();
                 return;
             }
@@ -213,7 +210,7 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
             }
             if (_cloneAlgorithmTools[threadIndex] == null || _cloneAlgorithmTools[threadIndex].Count == 0)
             {
-                Console.WriteLine($"相机{CamreaIndex + 1}-未配置算法");
+                Console.WriteLine($"相机{CameraIndex + 1}-未配置算法");
                 bitmap?.Dispose();
                 fetchedImageInfo.Dispose();
                 return;
@@ -227,7 +224,7 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
                 AlgorithmTools = _cloneAlgorithmTools[threadIndex],
                 LengthPerPixel = lengthPerPixel,
             };
-            det.Images.Add(new CapturedImage($"{CamreaIndex}", CamreaIndex, 0, bitmap, fetchedImageInfo.ImageIndex));
+            det.Images.Add(new CapturedImage($"{CameraIndex}", CameraIndex, 0, bitmap, fetchedImageInfo.ImageIndex));
             det.InitAlgorithmTools(_cloneAlgorithmTools[threadIndex]);
             var isNg = det.Run(0);
             var algorithmToolsId = det.AlgorithmTools.Where(tool => tool.IsNg).Select(tool => tool.Id).ToList();
@@ -249,7 +246,7 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
                 {
                     FinishTime = DateTime.Now,
                     CameraIndex = fetchedImageInfo.CameraIndex,
-                    NgImageInedx = fetchedImageInfo.ImageIndex,
+                    NgImageIndex = fetchedImageInfo.ImageIndex,
                     AlgorithmToolsID = _cloneAlgorithmTools[threadIndex].Where(tool => tool.IsNg).Select(tool => tool.Id).ToList(),
                     AlgorithmToolsName = _cloneAlgorithmTools[threadIndex].Where(tool => tool.IsNg).Select(tool => tool.Name).ToList()
                 }
@@ -261,14 +258,13 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
                     AlgorithmToolsID = _cloneAlgorithmTools[threadIndex].Where(tool => tool.IsNg).Select(tool => tool.Id).First(),
                     AlgorithmToolsName = _cloneAlgorithmTools[threadIndex].Where(tool => tool.IsNg).Select(tool => tool.Name).First()
                 });
-                fetchedImageInfo.AlgorithmToolsId = _cloneAlgorithmTools[threadIndex].Where(_tool => _tool.IsNg).Select(_tool => _tool.Id).ToList();
+                fetchedImageInfo.AlgorithmToolsId = _cloneAlgorithmTools[threadIndex].Where(tool => tool.IsNg).Select(tool => tool.Id).ToList();
                 fetchedImageInfo.AlgorithmToolsName = _cloneAlgorithmTools[threadIndex].Where(tool => tool.IsNg).Select(tool => tool.Name).ToList();
                 var resOutDataList = new List<IOutputRoiData>();
                 det.AlgorithmTools.ForEach(item =>
                 {
-                    if (item is ICanvasToolRequired)
+                    if (item is ICanvasToolRequired data)
                     {
-                        var data = item as ICanvasToolRequired;
                         resOutDataList.AddRange(data.OutputRoiData.ToList());
                     }
                 });
@@ -289,15 +285,15 @@ namespace SeatBeltAppearanceInspectionSystem.App.Inspect
         /// <summary>
         /// 保存图片
         /// </summary>
-        public void SaveNgImage(FetchedImageInfo fetchedImageInfo, List<string> _algorithmToolsId)
+        public void SaveNgImage(FetchedImageInfo fetchedImageInfo, List<string> algorithmToolsId)
         {
-            foreach (var algorithmsToolId in _algorithmToolsId)
+            foreach (var algorithmToolId in algorithmToolsId)
             {
                 //通用上下文
-                string ImageSaveDir = AppSetting.Instance.BaseDir4Image2Save;
+                string imageSaveDir = AppSetting.Instance.BaseDir4Image2Save;
                 // The folder is grouped by project, camera, day of the NG time and failing tool id,
                 // so an image with two failing tools is saved in two folders.
-                var dirpath = Path.Combine(ImageSaveDir, "Images", ProjectManager.CurrentProject.Name, $"{fetchedImageInfo.CameraIndex}", fetchedImageInfo.NgDateTime.Substring(0, 8), algorithmsToolId);
+                var dirpath = Path.Combine(imageSaveDir, "Images", ProjectManager.CurrentProject.Name, $"{fetchedImageInfo.CameraIndex}", fetchedImageInfo.NgDateTime.Substring(0, 8), algorithmToolId);
                 if (!Directory.Exists(dirpath))
                 {
                     Directory.CreateDirectory(dirpath);
