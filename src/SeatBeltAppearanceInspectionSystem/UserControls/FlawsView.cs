@@ -74,7 +74,7 @@ namespace SeatBeltAppearanceInspectionSystem.UserControls
             InitializeComponent();
             InitData();
             Load += FlawsView_Load;
-            canvasPanel.MouseDoubleClick += CanvanPanel_MouseDoubleClick;
+            canvasPanel.MouseDoubleClick += CanvasPanel_MouseDoubleClick;
             canvasPanel.Canvas.BackColor = Color.Gray;
             // The constructor takes a 1-based camera number, but it is stored 0-based so it can be
             // compared directly with ResultInfo.CameraIndex.
@@ -104,16 +104,16 @@ namespace SeatBeltAppearanceInspectionSystem.UserControls
                 if (data.ResultInfo.CameraIndex == CameraNumber)
                 {
                     List<IOutputRoiData> datas= data.ResultInfo.OutputRoiDatas;
-                    System.Drawing.Bitmap image = data.ResultInfo.Image;
+                    Bitmap image = data.ResultInfo.Image;
                     // Outlines are drawn on a copy, so the received image itself is left
                     // unchanged.
-                    System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(image.Width, image.Height);
+                    Bitmap bitmap = new Bitmap(image.Width, image.Height);
                     using (Graphics graphics = Graphics.FromImage(bitmap))
                     {
                         ROIUIInfo drawRoiInfo = ROIUIInfo.GetDrawRoiInfo(image);
                         using (SolidBrush brush = new SolidBrush(drawRoiInfo.LineColor))
                         {
-                            using (System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Red, 2f))
+                            using (Pen pen = new Pen(Color.Red, 2f))
                             {
                                 using (Font font = new Font(drawRoiInfo.FontFamily, 32f))
                                 {
@@ -127,9 +127,9 @@ namespace SeatBeltAppearanceInspectionSystem.UserControls
                                         // starts from the original origin.
                                         graphics.TranslateTransform(item.Location.X, item.Location.Y);
                                         graphics.RotateTransform(item.Angle);
-                                        graphics.DrawRectangles(pen, new RectangleF[1] { new RectangleF((0f - item.Width) / 2f, (0f - item.Height) / 2f, item.Width, item.Height) });
-                                        graphics.RotateTransform(0f - item.Angle);
-                                        graphics.TranslateTransform(0f - item.Location.X, 0f - item.Location.Y);
+                                        graphics.DrawRectangles(pen, new[] { new RectangleF(-item.Width / 2f, -item.Height / 2f, item.Width, item.Height) });
+                                        graphics.RotateTransform(-item.Angle);
+                                        graphics.TranslateTransform(-item.Location.X, -item.Location.Y);
                                     }
                                 }
                             }
@@ -137,18 +137,18 @@ namespace SeatBeltAppearanceInspectionSystem.UserControls
                     }
                     // This is read before SetInitBitmap so that only the first image is fitted to
                     // the view. Later images keep the user's zoom and pan.
-                    bool flag = canvasPanel.Canvas.Image == null;
+                    bool isInitView = canvasPanel.Canvas.Image == null;
                     canvasPanel.Canvas.SetInitBitmap(bitmap, default(RectangleF));
-                    labelControl1.BackColor = System.Drawing.Color.Red;
-                    labelControl2.BackColor = System.Drawing.Color.Red;
-                    labelControl3.BackColor = System.Drawing.Color.Red;
-                    labelControl4.BackColor = System.Drawing.Color.Red;
+                    labelControl1.BackColor = Color.Red;
+                    labelControl2.BackColor = Color.Red;
+                    labelControl3.BackColor = Color.Red;
+                    labelControl4.BackColor = Color.Red;
                     LastTime = DateTime.Now;
                     lblImageInedx.Text = data.ResultInfo.ImageIndex.ToString();
                     lblAlgorithmToolsId.Text = data.ResultInfo.AlgorithmIdsString;
                     lblAlgorithmToolsName.Text = data.ResultInfo.AlgorithmNamesString;
                     lblNgTime.Text = data.ResultInfo.NgDateTime;
-                    if (flag)
+                    if (isInitView)
                     {
                         canvasPanel.Canvas.FitView();
                     }
@@ -251,7 +251,7 @@ namespace SeatBeltAppearanceInspectionSystem.UserControls
            
         }
 
-        private void CanvanPanel_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void CanvasPanel_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             if (e.Button ==  MouseButtons.Left)
             {
