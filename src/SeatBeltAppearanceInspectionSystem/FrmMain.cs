@@ -167,8 +167,8 @@ namespace SeatBeltAppearanceInspectionSystem
             _okBase = SummaryCounter.Instance.OK;
             _ngBase = SummaryCounter.Instance.NG;
             SummaryCounter.Instance.Updated += SummaryCounter_Updated;
-            // The yields are not stored; update computes them from the restored counts.
-            SummaryCounter.Instance.update();
+            // The yields are not stored; Update computes them from the restored counts.
+            SummaryCounter.Instance.Update();
             EventNotificationCenter.Subcribe<Statistics>(OnStatistics, ref _subscribes);
             MultilanguageManager.ApplyLanguage(this);
             _refreshTimer.Start();
@@ -284,7 +284,7 @@ namespace SeatBeltAppearanceInspectionSystem
             {
                 SummaryCounter.Instance.OK = _okBase + ok;
                 SummaryCounter.Instance.NG = _ngBase + ng;
-                SummaryCounter.Instance.update();
+                SummaryCounter.Instance.Update();
             }
         }
 

@@ -56,7 +56,7 @@ namespace SeatBeltAppearanceInspectionSystem.App.Core
         /// <summary>
         /// Recomputes yields and raises Updated without changing the counts.
         /// </summary>
-        public void update()
+        public void Update()
         {
             OnUpdated();
         }
