@@ -112,7 +112,7 @@ namespace SeatBeltAppearanceInspectionSystem
                     XtraMessageBox.Show($"错误日志已保存到桌面，文件路径为{filePath}，请把它发送给软件开发商，便于修复错误");
                 }
                 OnApplicationExit();
-                System.Windows.Forms.Application.ExitThread();
+                Application.ExitThread();
             }
         }
 
@@ -157,7 +157,7 @@ namespace SeatBeltAppearanceInspectionSystem
         {
             #region 压缩
             //获取桌面路径，并创建文件夹
-            string desktopPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory);
+            string desktopPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
             // Each executable gets its own folder on the desktop, named after the executable.
             string folderName = "ErrorLog-" + Path.GetFileNameWithoutExtension(Application.ExecutablePath);
             string desktopFolderPath = Path.Combine(desktopPath, folderName);
@@ -211,8 +211,8 @@ namespace SeatBeltAppearanceInspectionSystem
                     // and still open, so it must come after this block.
                     using (ZipArchive archive = new ZipArchive(ms, ZipArchiveMode.Create, true))
                     {
-                        ZipArchiveEntry demoFile = archive.CreateEntry(Path.GetFileName(logFilePath));//创建一个压缩文件（文件名+后缀）
-                        using (Stream entryStream = demoFile.Open())
+                        ZipArchiveEntry logEntry = archive.CreateEntry(Path.GetFileName(logFilePath));//创建一个压缩文件（文件名+后缀）
+                        using (Stream entryStream = logEntry.Open())
                         {
                             using (StreamWriter streamWriter = new StreamWriter(entryStream, Encoding.Default))
                             {
