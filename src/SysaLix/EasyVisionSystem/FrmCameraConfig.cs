@@ -532,14 +532,14 @@ namespace SysaLix.EasyVisionSystem
             if (_isModifyConfig) SaveCameraConfig();
             _isModifyConfig = false;
 
-            DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            DialogResult = DialogResult.Cancel;
             Hide();//防止无法重新加载相机持续问题
         }
 
         private void BtnOK_Click(object sender, EventArgs e)
         {
             SaveCameraConfig();
-            DialogResult = System.Windows.Forms.DialogResult.OK;
+            DialogResult = DialogResult.OK;
             Hide();
         }
 
@@ -698,7 +698,7 @@ namespace SysaLix.EasyVisionSystem
         /// <param name="isNewAdded">是否新添加的配置（复制第一个配置）</param>
         private void InsertTabControlConsecutive(XtraTabControl tabControl, ImageProcessFlowConfig imageProcessFlow, int configIndex, bool isNewAdded = false)
         {
-            int ticket = Environment.TickCount;
+            int tick = Environment.TickCount;
             var ccdIndex = imageProcessFlow.Index;
             XtraTabPage subTabControlCameraSetting = new XtraTabPage
             {
@@ -719,7 +719,7 @@ namespace SysaLix.EasyVisionSystem
                 Dock = DockStyle.Fill,
                 Tag = $"{ccdIndex}-{configIndex}",
             };
-            LoggerHelper.Debug($"CCD{ccdIndex}-{configIndex} CameraSettingView InitializeComponent Finished, {Environment.TickCount - ticket} ms");
+            LoggerHelper.Debug($"CCD{ccdIndex}-{configIndex} CameraSettingView InitializeComponent Finished, {Environment.TickCount - tick} ms");
 
             ucCameraSetting.CameraBaseInfoChangedHandler += OnCameraBaseInfoChangedHandler;
 
@@ -744,7 +744,7 @@ namespace SysaLix.EasyVisionSystem
             // getter reads.
             _ccdConfigDictionary[ccdIndex].Add(ucCameraSetting);
 
-            LoggerHelper.Debug($"CCD{ccdIndex}-{configIndex} InsertTabControlConsecutive Finished, {Environment.TickCount - ticket} ms");
+            LoggerHelper.Debug($"CCD{ccdIndex}-{configIndex} InsertTabControlConsecutive Finished, {Environment.TickCount - tick} ms");
         }
 
         /// <summary>
