@@ -284,11 +284,11 @@ namespace SysaLix.EasyVisionSystem.UserControls
                 int time1 = Environment.TickCount;
                 // If the timeout field is empty or cannot be parsed, a 1000 ms timeout is used for
                 // the pixel-length detection.
-                var timeout = ((object)spinDetectLegthTimeout.EditValue).ParseInt(1000);
-                var legthResult = EVSArithmCallerUtility.GetPixelLenAsync(result.Data.BitmapImage, timeout);
-                if (legthResult.sucess)
+                var timeout = spinDetectLegthTimeout.EditValue.ParseInt(1000);
+                var lengthResult = EVSArithmCallerUtility.GetPixelLenAsync(result.Data.BitmapImage, timeout);
+                if (lengthResult.success)
                 {
-                    var lengthPerPixel = legthResult.pixelLength;
+                    var lengthPerPixel = lengthResult.pixelLength;
                     // This runs inside the ShowWaiting work. SetLengthPerPixel marshals to the UI
                     // thread when it is needed.
                     SetLengthPerPixel(lengthPerPixel);
@@ -297,8 +297,8 @@ namespace SysaLix.EasyVisionSystem.UserControls
                 }
                 else
                 {
-                    LoggerHelper.Error($"CCD{CcdIndex}-{CameraConfig.Index}  LengthPerPixelDetection Trigger Error:{legthResult.message}");
-                    MessageCenter.Instance.Error("检测出错:" + legthResult.message, MessageMode.Popup);
+                    LoggerHelper.Error($"CCD{CcdIndex}-{CameraConfig.Index}  LengthPerPixelDetection Trigger Error:{lengthResult.message}");
+                    MessageCenter.Instance.Error("检测出错:" + lengthResult.message, MessageMode.Popup);
                 }
                 LoggerHelper.Debug($"CCD{CcdIndex}-{CameraConfig.Index}  LengthPerPixelDetection Trigger Finised, 耗时:{Environment.TickCount - time1} ms");
             },
@@ -371,7 +371,7 @@ namespace SysaLix.EasyVisionSystem.UserControls
             // The camera receives a serialised copy, so later edits in this panel do not change
             // the camera's configuration until this method runs again. The "-Clone" suffix keeps
             // the copy's Id separate from the edited configuration.
-            var clone = SysaLix.PluginCore.Json.JsonSerializeExtensions.SerializingClone(CameraConfig);
+            var clone = CameraConfig.SerializingClone();
             clone.Id = clone.Id + "-Clone";
             Camera.Config = clone;
             LoggerHelper.Debug($"CCD{CcdIndex}-{CameraConfig.Index} UpdateCameraConfig Trigger Finished,{Environment.TickCount - time1}ms");
@@ -409,26 +409,26 @@ namespace SysaLix.EasyVisionSystem.UserControls
             }
             var param = CameraConfig.CameraParamInfo;
             if (cmbPixelFormat.SelectedIndex >= 0) param.PixelFormat = cmbPixelFormat.Text;
-            param.ExposureInUs = ((object)spnedtExposure.EditValue).ParseInt();
-            param.Gain = ((object)spnedtGain.EditValue).ParseDouble();
-            param.Gamma[0] = ((object)spnedtGamma.EditValue).ParseDouble();
-            param.ROI = new Rectangle(param.ROI.X, param.ROI.Y, ((object)txtImageWidth.EditValue).ParseInt(), ((object)txtImageHeight.EditValue).ParseInt());
-            CameraConfig.TriggerInfo.TriggerDelayInUs = ((object)spnedtDelay.EditValue).ParseInt();
+            param.ExposureInUs = spnedtExposure.EditValue.ParseInt();
+            param.Gain = spnedtGain.EditValue.ParseDouble();
+            param.Gamma[0] = spnedtGamma.EditValue.ParseDouble();
+            param.ROI = new Rectangle(param.ROI.X, param.ROI.Y, txtImageWidth.EditValue.ParseInt(), txtImageHeight.EditValue.ParseInt());
+            CameraConfig.TriggerInfo.TriggerDelayInUs = spnedtDelay.EditValue.ParseInt();
             CameraConfig.LengthPerPixel = LengthPerPixel;
         }
 
         private void UpdateCameraTrigger()
         {
             if (!_initialized) return;
-            CameraConfig.TriggerInfo.IsTriggerMode = ((object)radioTriggerMode.EditValue).ParseBool();
+            CameraConfig.TriggerInfo.IsTriggerMode = radioTriggerMode.EditValue.ParseBool();
             CameraConfig.TriggerInfo.TriggerSource = cmbTriggerSource.EditValue.ToString();
-            CameraConfig.TriggerInfo.InputChannel = ((object)lookUpInputChannel.EditValue).ParseInt();
-            CameraConfig.TriggerInfo.OutputChannelAfterFetchingImage = ((object)lookUpOutputChannel.EditValue).ParseInt();
+            CameraConfig.TriggerInfo.InputChannel = lookUpInputChannel.EditValue.ParseInt();
+            CameraConfig.TriggerInfo.OutputChannelAfterFetchingImage = lookUpOutputChannel.EditValue.ParseInt();
             // If the fetch timeout field is empty or cannot be parsed, it falls back to 300 ms.
-            CameraConfig.TriggerInfo.FetchTimeoutInMs = ((object)txtFetchTimeoutInMs.EditValue).ParseInt(300);
-            CameraConfig.TriggerInfo.OutputChannelBeforeFetchingImage = ((object)lookUpOutputChannelBeforeFetchingImage.EditValue).ParseInt();
-            CameraConfig.TriggerInfo.OutputChannelAfterCameraReady = ((object)lookUpOutputChannelAfterCameraReady.EditValue).ParseInt();
-            CameraConfig.TriggerInfo.IgnoreSingalCount = ((object)spnedtSingalNeglectCount.EditValue).ParseInt();
+            CameraConfig.TriggerInfo.FetchTimeoutInMs = txtFetchTimeoutInMs.EditValue.ParseInt(300);
+            CameraConfig.TriggerInfo.OutputChannelBeforeFetchingImage = lookUpOutputChannelBeforeFetchingImage.EditValue.ParseInt();
+            CameraConfig.TriggerInfo.OutputChannelAfterCameraReady = lookUpOutputChannelAfterCameraReady.EditValue.ParseInt();
+            CameraConfig.TriggerInfo.IgnoreSingalCount = spnedtSingalNeglectCount.EditValue.ParseInt();
             //相机触发模式设定
             Camera.SetTriggerMode(CameraConfig.TriggerInfo.IsTriggerMode);
             Camera.SetTriggerSource(CameraConfig.TriggerInfo.TriggerSource);
@@ -447,8 +447,8 @@ namespace SysaLix.EasyVisionSystem.UserControls
             CameraConfig.ZoomLensSetting.COMPort = cmbZoomLensControllerPort.EditValue?.ToString();
             // The zoom lens is identified by its COM port, so Id always follows the selected port.
             CameraConfig.ZoomLensSetting.Id = CameraConfig.ZoomLensSetting.COMPort;
-            CameraConfig.ZoomLensSetting.Position = ((object)spnZoomLensPosition.EditValue).ParseInt();
-            CameraConfig.ZoomLensSetting.TimeoutInMs = ((object)spinZoomLensTimeoutMs.EditValue).ParseInt();
+            CameraConfig.ZoomLensSetting.Position = spnZoomLensPosition.EditValue.ParseInt();
+            CameraConfig.ZoomLensSetting.TimeoutInMs = spinZoomLensTimeoutMs.EditValue.ParseInt();
         }
         #endregion
 

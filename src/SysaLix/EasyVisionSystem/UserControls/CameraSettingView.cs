@@ -101,9 +101,9 @@ namespace SysaLix.EasyVisionSystem.UserControls
             var objOutputGroupIos = from x in ioSetting.GroupPorts
                                     where x.EventType == IOPortEventType.Output
                                     select new NameValueDto(x.Name, (int)x.Port);
-            var objIOPortAndGroupPortSouce = objOutputIos.Concat(objOutputGroupIos).ToList();
-            objIOPortAndGroupPortSouce.Insert(0, new NameValueDto("无", -1));
-            lookUpInputChannel.Properties.DataSource = objIOPortAndGroupPortSouce;
+            var objIOPortAndGroupPortSource = objOutputIos.Concat(objOutputGroupIos).ToList();
+            objIOPortAndGroupPortSource.Insert(0, new NameValueDto("无", -1));
+            lookUpInputChannel.Properties.DataSource = objIOPortAndGroupPortSource;
             lookUpInputChannel.Properties.DisplayMember = nameof(NameValueDto.Value);
             lookUpInputChannel.Properties.ValueMember = nameof(NameValueDto.Value);
             lookUpInputChannel.Refresh();
@@ -245,7 +245,7 @@ namespace SysaLix.EasyVisionSystem.UserControls
             }
         }
 
-        private void UpdateCameraParams(ICameraConfig CameraConfig)
+        private void UpdateCameraParams(ICameraConfig cameraConfig)
         {
             if (Camera.Connected)
             {
@@ -283,18 +283,18 @@ namespace SysaLix.EasyVisionSystem.UserControls
                 spnedtDelay.Properties.MaxValue = max;
             }
 
-            trackBarGain.Value = (int)CameraConfig.CameraParamInfo.Gain;
-            spnedtGain.Value = (decimal)CameraConfig.CameraParamInfo.Gain;
-            spnedtGamma.Value = (decimal)CameraConfig.CameraParamInfo.Gamma[0];
-            trackBarDelay.Value = CameraConfig.TriggerInfo.TriggerDelayInUs;
+            trackBarGain.Value = (int)cameraConfig.CameraParamInfo.Gain;
+            spnedtGain.Value = (decimal)cameraConfig.CameraParamInfo.Gain;
+            spnedtGamma.Value = (decimal)cameraConfig.CameraParamInfo.Gamma[0];
+            trackBarDelay.Value = cameraConfig.TriggerInfo.TriggerDelayInUs;
 
             trackBarGain.Enabled = Camera.IsGainEnabled();
             spnedtGain.Enabled = trackBarGain.Enabled;
             trackBarGamma.Enabled = Camera.IsGammaEnabled();
             spnedtGamma.Enabled = trackBarGamma.Enabled;
 
-            txtImageWidth.EditValue = (CameraConfig.CameraParamInfo.ROI.Width == 0) ? (int)Camera.Width : CameraConfig.CameraParamInfo.ROI.Width;
-            txtImageHeight.EditValue = (CameraConfig.CameraParamInfo.ROI.Height == 0) ? (int)Camera.Height : CameraConfig.CameraParamInfo.ROI.Height;
+            txtImageWidth.EditValue = (cameraConfig.CameraParamInfo.ROI.Width == 0) ? (int)Camera.Width : cameraConfig.CameraParamInfo.ROI.Width;
+            txtImageHeight.EditValue = (cameraConfig.CameraParamInfo.ROI.Height == 0) ? (int)Camera.Height : cameraConfig.CameraParamInfo.ROI.Height;
         }
 
         private System.ComponentModel.IContainer components = null;
