@@ -9,19 +9,19 @@ namespace SysaLix.MultiLanguage
     /// </summary>
     public class DefaultLanguageFormProvider
     {
-        public void LoadControlResource(LanguageManager languageManger, LanguageResource resource, string keyPrefix, Control control, ToolTip toolTip = null)
+        public void LoadControlResource(LanguageManager languageManager, LanguageResource resource, string keyPrefix, Control control, ToolTip toolTip = null)
         {
-            LoadControlResourceInternal(languageManger, resource, keyPrefix, control, toolTip);
+            LoadControlResourceInternal(languageManager, resource, keyPrefix, control, toolTip);
         }
 
-        protected virtual void LoadControlResourceInternal(LanguageManager languageManger, LanguageResource resource, string keyPrefix, Control control, ToolTip toolTip = null)
+        protected virtual void LoadControlResourceInternal(LanguageManager languageManager, LanguageResource resource, string keyPrefix, Control control, ToolTip toolTip = null)
         {
-            languageManger.UpdateText(resource, keyPrefix, control);
-            languageManger.UpdateToolTip(resource, keyPrefix, control, toolTip);
+            languageManager.UpdateText(resource, keyPrefix, control);
+            languageManager.UpdateToolTip(resource, keyPrefix, control, toolTip);
             string childPrefix = control is UserControl ? control.GetType().Name : keyPrefix;
             foreach (Control child in control.Controls)
             {
-                LoadControlResourceInternal(languageManger, resource, childPrefix, child, toolTip);
+                LoadControlResourceInternal(languageManager, resource, childPrefix, child, toolTip);
             }
         }
     }

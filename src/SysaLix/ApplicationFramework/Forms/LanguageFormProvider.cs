@@ -13,9 +13,9 @@ namespace SysaLix.ApplicationFramework.Forms
 {
     public class LanguageFormProvider : DefaultLanguageFormProvider
     {
-        protected override void LoadControlResourceInternal(LanguageManager languageManger, LanguageResource resource, string keyPrefix, Control control, ToolTip toolTip = null)
+        protected override void LoadControlResourceInternal(LanguageManager languageManager, LanguageResource resource, string keyPrefix, Control control, ToolTip toolTip = null)
         {
-            base.LoadControlResourceInternal(languageManger, resource, keyPrefix, control, toolTip);
+            base.LoadControlResourceInternal(languageManager, resource, keyPrefix, control, toolTip);
 
             // Form-level captions are loaded after the base pass so these component captions
             // override whatever the base set for the same controls.
@@ -25,13 +25,13 @@ namespace SysaLix.ApplicationFramework.Forms
                 // they need their own pass before the container's bar managers.
                 if (formBase is RibbonForm ribbonForm)
                 {
-                    LoadRibbonFormResource(ribbonForm, languageManger, resource, keyPrefix);
+                    LoadRibbonFormResource(ribbonForm, languageManager, resource, keyPrefix);
                 }
-                LoadFormResource(formBase, languageManger, resource, keyPrefix);
+                LoadFormResource(formBase, languageManager, resource, keyPrefix);
             }
             else if (control is LayoutControl layoutControl)
             {
-                UpdateControlText(layoutControl, languageManger, resource, keyPrefix);
+                UpdateControlText(layoutControl, languageManager, resource, keyPrefix);
             }
         }
 
@@ -39,23 +39,23 @@ namespace SysaLix.ApplicationFramework.Forms
         /// 加载 RibbonForm 的资源
         /// </summary>
         /// <param name="ribbonForm">RibbonForm 窗体</param>
-        /// <param name="languageManger"></param>
+        /// <param name="languageManager"></param>
         /// <param name="resource"></param>
         /// <param name="keyPrefix"></param>
-        private void LoadRibbonFormResource(RibbonForm ribbonForm, LanguageManager languageManger, LanguageResource resource, string keyPrefix)
+        private void LoadRibbonFormResource(RibbonForm ribbonForm, LanguageManager languageManager, LanguageResource resource, string keyPrefix)
         {
             foreach (BarItem item in ribbonForm.Ribbon.Items)
             {
                 // Ribbon items are matched by their Caption property, while bar manager items use
                 // the default UpdateText lookup.
-                languageManger.UpdateTextWithPropertyName(resource, keyPrefix, item, "Caption");
+                languageManager.UpdateTextWithPropertyName(resource, keyPrefix, item, "Caption");
             }
             foreach (RibbonPage page in ribbonForm.Ribbon.Pages)
             {
-                languageManger.UpdateText(resource, keyPrefix, page);
+                languageManager.UpdateText(resource, keyPrefix, page);
                 foreach (RibbonPageGroup group in page.Groups)
                 {
-                    languageManger.UpdateText(resource, keyPrefix, group);
+                    languageManager.UpdateText(resource, keyPrefix, group);
                 }
             }
         }
@@ -63,10 +63,10 @@ namespace SysaLix.ApplicationFramework.Forms
         /// 更新窗体中 组件的文本
         /// </summary>
         /// <param name="form">具备IComponentForm的窗体</param>
-        /// <param name="languageManger">语言管理者</param>
+        /// <param name="languageManager">语言管理者</param>
         /// <param name="resource">语言资源</param>
         /// <param name="keyPrefix">key 前缀</param>
-        private void LoadFormResource(IComponentForm form, LanguageManager languageManger, LanguageResource resource, string keyPrefix)
+        private void LoadFormResource(IComponentForm form, LanguageManager languageManager, LanguageResource resource, string keyPrefix)
         {
             // Forms without a component container have no bar managers to translate, so this is
             // skipped.
@@ -78,12 +78,12 @@ namespace SysaLix.ApplicationFramework.Forms
                 {
                     foreach (BarItem barItem in barManager.Items)
                     {
-                        languageManger.UpdateText(resource, keyPrefix, barItem);
+                        languageManager.UpdateText(resource, keyPrefix, barItem);
                     }
                 }
             }
         }
-        private void UpdateControlText(LayoutControl layoutControl, LanguageManager languageManger, LanguageResource resource, string keyPrefix)
+        private void UpdateControlText(LayoutControl layoutControl, LanguageManager languageManager, LanguageResource resource, string keyPrefix)
         {
             foreach (var item in layoutControl.Items)
             {
@@ -91,7 +91,7 @@ namespace SysaLix.ApplicationFramework.Forms
                 // elements are left untouched.
                 if (item is LayoutItem layoutItem)
                 {
-                    languageManger.UpdateText(resource, keyPrefix, layoutItem);
+                    languageManager.UpdateText(resource, keyPrefix, layoutItem);
                 }
             }
         }
