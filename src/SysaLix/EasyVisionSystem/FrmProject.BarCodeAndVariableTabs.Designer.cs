@@ -13,7 +13,7 @@ namespace SysaLix.EasyVisionSystem
         /// <summary>
         /// Ends with EndInit and ResumeLayout, so new control setup belongs earlier.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeBarCodeAndVariableTabs()
         {
             var componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(FrmProject));
             this.layoutControlItem43.TextToControlDistance = 5;

@@ -704,10 +704,10 @@ namespace SysaLix.EasyVisionSystem
             // txtY4NgAlgorithmToolId
             // 
             txtY4NgAlgorithmToolId.EditValue = "50";
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
+            InitializeSettingTab();
+            InitializeDeviceTabs();
+            InitializeBarCodeAndVariableTabs();
+            EndInitializeComponent();
         }
     }
 }

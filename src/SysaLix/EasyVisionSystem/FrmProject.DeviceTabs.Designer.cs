@@ -15,7 +15,7 @@ using Control = System.Windows.Forms.Control;
 
 namespace SysaLix.EasyVisionSystem {
     public partial class FrmProject : DevExpress.XtraBars.Ribbon.RibbonForm {
-        private void InitializeComponentPart3() {
+        private void InitializeDeviceTabs() {
             this.cmbIOBrand.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cmbIOBrand.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;

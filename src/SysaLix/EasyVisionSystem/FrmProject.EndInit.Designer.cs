@@ -2,7 +2,7 @@ namespace SysaLix.EasyVisionSystem
 {
     partial class FrmProject
     {
-        private void InitializeComponentPart5()
+        private void EndInitializeComponent()
         {
             ((System.ComponentModel.ISupportInitialize)(this.txtDetectionObjectPoolSize.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtY4NgAlgorithmToolId.Properties)).EndInit();

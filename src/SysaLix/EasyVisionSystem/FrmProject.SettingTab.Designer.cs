@@ -5,7 +5,7 @@ namespace SysaLix.EasyVisionSystem
         /// <summary>
         /// Both scale spinners share one change handler and differ only by Tag.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeSettingTab()
         {
             this.txtY4NgAlgorithmToolId.Location = new System.Drawing.Point(391, 362);
             this.txtY4NgAlgorithmToolId.Name = "txtY4NgAlgorithmToolId";
