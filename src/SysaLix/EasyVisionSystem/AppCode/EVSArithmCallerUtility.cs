@@ -24,7 +24,7 @@ namespace SysaLix.EasyVisionSystem.AppCode
         /// Measures the length per pixel (mm) on <paramref name="image"/>. It blocks until the result
         /// is there or <paramref name="timeoutMs"/> has passed.
         /// </summary>
-        public static (bool success, double pixelLength, string message) GetPixelLenAsync(Bitmap image, int timeoutMs)
+        public static (bool sucess, double pixelLength, string message) GetPixelLenAsync(Bitmap image, int timeoutMs)
         {
             if (image == null) return (false, 0, "没有图像");
             var gray = GrayPreprocessor.ToGray8(image);

@@ -286,7 +286,7 @@ namespace SysaLix.EasyVisionSystem.UserControls
                 // the pixel-length detection.
                 var timeout = spinDetectLegthTimeout.EditValue.ParseInt(1000);
                 var lengthResult = EVSArithmCallerUtility.GetPixelLenAsync(result.Data.BitmapImage, timeout);
-                if (lengthResult.success)
+                if (lengthResult.sucess)
                 {
                     var lengthPerPixel = lengthResult.pixelLength;
                     // This runs inside the ShowWaiting work. SetLengthPerPixel marshals to the UI

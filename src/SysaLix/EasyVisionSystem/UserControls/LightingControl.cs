@@ -65,7 +65,7 @@ namespace SysaLix.EasyVisionSystem.UserControls
             {
                 Channel = i + 1,
                 IsOn = row.IsOn.Checked,
-                Brightness = ((object)row.Brightness.EditValue).ParseInt()
+                Brightness = row.Brightness.EditValue.ParseInt()
             }).ToList();
         }
 
